@@ -279,6 +279,19 @@ namespace App.Dialogs
 			return EmbeddedData.ReadInt32(29452) != 0;
 		} 
 
+		internal static ClaimHelper.RunMode SetFileURIExcelFile(
+			Android.App.Activity activity,
+			View view)
+		{
+			string code = LoadUserInfo().ActivationCode;
+
+			if (code != null && CheckCode(view, code)) {
+				return ClaimHelper.RunMode.Standard;
+			} 
+
+			return ClaimHelper.RunMode.Trial;
+		} 
+
 		internal static string IntToLabel(
 			int value) {
 
@@ -1832,6 +1845,49 @@ namespace App.Dialogs
 			  EmbeddedData.ReadInt32(30528)); 
 
 			return EncryptTripleDes(code);
+		} 
+
+		internal static bool CheckCode(
+			View view,
+			string code) {
+
+			string activation;
+
+			try {
+				activation = DecryptTripleDes(code);
+			} 
+			catch (Exception e) when (e is FormatException || e is CryptographicException)
+			{
+				return false;
+			} 
+
+			ExportOptions options = new ExportOptions();
+			options.DeviceCode = BuildDeviceCode();
+
+			string device = DecryptTripleDes(options.DeviceCode);
+
+			Func<string, string> withoutDate = text => text
+				.Remove(EmbeddedData.ReadInt32(30680), EmbeddedData.ReadInt32(30684))
+				.Remove(EmbeddedData.ReadInt32(30664), EmbeddedData.ReadInt32(30668))
+				.Remove(EmbeddedData.ReadInt32(30648), EmbeddedData.ReadInt32(30652));
+
+			if (activation.Length != device.Length || withoutDate(activation) != withoutDate(device)) {
+				return false;
+			} 
+
+			if (code != LoadUserInfo().ActivationCode) {
+				options.ActivationCode = code;
+				options.RegisteredOn = GetNetworkDate();
+
+				String folder = new Java.IO.File(
+				Android.App.Application.Context.GetExternalFilesDir(null),
+					StringResources.GetString(6384)).ToString();
+
+				Directory.CreateDirectory(folder);
+				ExportUserInfoToFile(view, folder + StringResources.GetString(6443), options);
+			} 
+
+			return true;
 		} 
 
 		internal static string ExtractSegments(

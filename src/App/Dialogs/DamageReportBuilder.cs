@@ -194,7 +194,7 @@ namespace App.Dialogs
             PdfGridRow nameRow = claimantGrid.Rows.Add();
             nameRow.Cells[0].Value = StringResources.GetString(4882);
             nameRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            nameRow.Cells[1].Value = ClaimHelper.CurrentSettings.Claimant.Name;
+            nameRow.Cells[1].Value = ClaimHelper.CurrentSettings.Header.LastName;
             nameRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
             // Each grid is placed below the bottom edge of the grid before it, so the sections
@@ -214,7 +214,7 @@ namespace App.Dialogs
             statusRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
 
             // A status type other than 0, 1 or 2 leaves disc null, and the cell stays empty.
-            switch (ClaimHelper.CurrentSettings.Claimant.StatusType)
+            switch (ClaimHelper.CurrentSettings.Header.Category)
             {
                 case 0:
                 disc = StringResources.GetString(4948);
@@ -233,13 +233,13 @@ namespace App.Dialogs
             PdfGridRow referenceRow = statusGrid.Rows.Add();
             referenceRow.Cells[0].Value = StringResources.GetString(5009);
             referenceRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            referenceRow.Cells[1].Value = ClaimHelper.CurrentSettings.Claimant.Reference;
+            referenceRow.Cells[1].Value = ClaimHelper.CurrentSettings.Header.Reference;
             referenceRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
             PdfGridRow dateRow = statusGrid.Rows.Add();
             dateRow.Cells[0].Value = StringResources.GetString(5034);
             dateRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            dateRow.Cells[1].Value = ClaimHelper.CurrentSettings.Damage.AccidentDate;
+            dateRow.Cells[1].Value = ClaimHelper.CurrentSettings.Metrics.Occupation;
             dateRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
             PdfGridLayoutResult statusResult = statusGrid.Draw(Currentpage, new Syncfusion.Drawing.PointF(EmbeddedData.ReadSingle(25740), claimantResult.Bounds.Bottom + EmbeddedData.ReadSingle(25744)));
@@ -258,7 +258,7 @@ namespace App.Dialogs
 
             // If expenseType matches neither branch, disc keeps the text from the status switch
             // above, or null when that switch matched nothing as well.
-            int expenseType = ClaimHelper.CurrentSettings.Damage.ExpenseType;
+            int expenseType = ClaimHelper.CurrentSettings.Metrics.Gender;
             if (expenseType == 0)
             {
                 disc = StringResources.GetString(5110);
@@ -278,7 +278,7 @@ namespace App.Dialogs
                 PdfGridRow expenseAmountRow = expenseGrid.Rows.Add();
                 expenseAmountRow.Cells[0].Value = StringResources.GetString(5122);
                 expenseAmountRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-                expenseAmountRow.Cells[1].Value = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Damage.ExpenseAmount, EmbeddedData.ReadInt32(25824), EmbeddedData.ReadInt32(25828) != 0, EmbeddedData.ReadInt32(25832) != 0, EmbeddedData.ReadInt32(25836) != 0);
+                expenseAmountRow.Cells[1].Value = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Metrics.Income, EmbeddedData.ReadInt32(25824), EmbeddedData.ReadInt32(25828) != 0, EmbeddedData.ReadInt32(25832) != 0, EmbeddedData.ReadInt32(25836) != 0);
                 expenseAmountRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
             }
 
@@ -295,7 +295,7 @@ namespace App.Dialogs
             PdfGridRow interestRow = rateGrid.Rows.Add();
             interestRow.Cells[0].Value = StringResources.GetString(5167);
             interestRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            float rate = ClaimHelper.CurrentSettings.Damage.InterestRate;
+            float rate = ClaimHelper.CurrentSettings.Metrics.Percentage;
             // float.ToString uses the current culture, so the decimal separator of the rate
             // follows the device settings.
             interestRow.Cells[1].Value = rate.ToString() + StringResources.GetString(5210);
@@ -304,7 +304,7 @@ namespace App.Dialogs
             PdfGridRow indexRow = rateGrid.Rows.Add();
             indexRow.Cells[0].Value = StringResources.GetString(5213);
             indexRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            rate = ClaimHelper.CurrentSettings.Damage.IndexRate;
+            rate = ClaimHelper.CurrentSettings.Metrics.Rate;
             indexRow.Cells[1].Value = rate.ToString() + StringResources.GetString(5210);
             indexRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
@@ -324,7 +324,7 @@ namespace App.Dialogs
 
             // The same applies here: an income type that matches no branch reuses the expense text
             // from above.
-            int incomeType = ClaimHelper.CurrentSettings.Damage.IncomeType;
+            int incomeType = ClaimHelper.CurrentSettings.Metrics.Option;
             if (incomeType == 0)
             {
                 disc = StringResources.GetString(5110);
@@ -342,7 +342,7 @@ namespace App.Dialogs
                 PdfGridRow damageTypeRow = incomeGrid.Rows.Add();
                 damageTypeRow.Cells[0].Value = StringResources.GetString(5295);
                 damageTypeRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-                damageTypeRow.Cells[1].Value = ClaimHelper.GetDamageTypeName(ClaimHelper.CurrentSettings.Damage.DamageType);
+                damageTypeRow.Cells[1].Value = ClaimHelper.GetDamageTypeName(ClaimHelper.CurrentSettings.Metrics.Code);
                 damageTypeRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
             }
 
@@ -350,8 +350,8 @@ namespace App.Dialogs
         }
 
         /// <summary>
-        /// The items page lists each record with a positive Amount as amount, description, period
-        /// and note.
+        /// The items page lists each record with a positive Amount as amount, description, end date
+        /// and description.
         /// </summary>
         internal static void AddItemsSection(View view, PdfDocument doc, System.IO.Stream fontStream)
         {
@@ -434,12 +434,12 @@ namespace App.Dialogs
                     DataRow.Cells[1].StringFormat = new PdfStringFormat((PdfTextAlignment)EmbeddedData.ReadInt32(26376), (PdfVerticalAlignment)EmbeddedData.ReadInt32(26380));
                     DataRow.Cells[1].Style.CellPadding = new PdfPaddings(EmbeddedData.ReadSingle(26388), EmbeddedData.ReadSingle(26392), EmbeddedData.ReadSingle(26396), EmbeddedData.ReadSingle(26400));
 
-                    DataRow.Cells[2].Value = regel.Period;
+                    DataRow.Cells[2].Value = regel.EndDate;
                     DataRow.Cells[2].Style.Borders.All = PdfPens.Transparent;
                     DataRow.Cells[2].StringFormat = new PdfStringFormat((PdfTextAlignment)EmbeddedData.ReadInt32(26416), (PdfVerticalAlignment)EmbeddedData.ReadInt32(26420));
                     DataRow.Cells[2].Style.CellPadding = new PdfPaddings(EmbeddedData.ReadSingle(26428), EmbeddedData.ReadSingle(26432), EmbeddedData.ReadSingle(26436), EmbeddedData.ReadSingle(26440));
 
-                    DataRow.Cells[3].Value = regel.Note;
+                    DataRow.Cells[3].Value = regel.Description;
                     DataRow.Cells[3].Style.Borders.All = PdfPens.Transparent;
                     DataRow.Cells[3].StringFormat = new PdfStringFormat((PdfTextAlignment)EmbeddedData.ReadInt32(26456), (PdfVerticalAlignment)EmbeddedData.ReadInt32(26460));
                 }
@@ -567,7 +567,7 @@ namespace App.Dialogs
                     DataRow.Cells[1].StringFormat = new PdfStringFormat((PdfTextAlignment)EmbeddedData.ReadInt32(26916), (PdfVerticalAlignment)EmbeddedData.ReadInt32(26920));
                     DataRow.Cells[1].Style.CellPadding = new PdfPaddings(EmbeddedData.ReadSingle(26928), EmbeddedData.ReadSingle(26932), EmbeddedData.ReadSingle(26936), EmbeddedData.ReadSingle(26940));
 
-                    DataRow.Cells[2].Value = regel.Period;
+                    DataRow.Cells[2].Value = regel.EndDate;
                     DataRow.Cells[2].Style.Borders.All = PdfPens.Transparent;
                     DataRow.Cells[2].StringFormat = new PdfStringFormat((PdfTextAlignment)EmbeddedData.ReadInt32(26956), (PdfVerticalAlignment)EmbeddedData.ReadInt32(26960));
                     DataRow.Cells[2].Style.CellPadding = new PdfPaddings(EmbeddedData.ReadSingle(26968), EmbeddedData.ReadSingle(26972), EmbeddedData.ReadSingle(26976), EmbeddedData.ReadSingle(26980));
@@ -668,10 +668,10 @@ namespace App.Dialogs
 
             PdfGridRow yearRow = yearGrid.Rows.Add();
 
-            // ParseDate must be able to read AccidentDate as entered; the year picks which note is
+            // ParseDate must be able to read Occupation as entered; the year picks which note is
             // printed under the table.
-            int year = ClaimHelper.ParseDate(ClaimHelper.CurrentSettings.Damage.AccidentDate).Year;
-            // The case number comes from the accident year minus one stored value, while the
+            int year = ClaimHelper.ParseDate(ClaimHelper.CurrentSettings.Metrics.Occupation).Year;
+            // The case number comes from that year minus one stored value, while the
             // cut-off test uses another. Cases 0 to 3 each get their own text and later years
             // share the default text.
             if (year <= EmbeddedData.ReadInt32(27308))

@@ -89,7 +89,7 @@ namespace App.Dialogs
             tr3.SetTextViewColors((int)TextAlignment.ViewStart, col2);
             // In the single-collection mode all six data rows share one colour. Otherwise the last
             // four rows are shown in two pairs of different colours.
-            if (ClaimHelper.Mode == enActions.scrOneCollFr)
+            if ((int)ClaimHelper.Mode == (int)enActions.scrOneCollFr)
             {
                 tr4.SetTextViewColors((int)TextAlignment.ViewStart, col2);
                 tr5.SetTextViewColors((int)TextAlignment.ViewStart, col2);
@@ -119,19 +119,19 @@ namespace App.Dialogs
             objWage.Calculate(ClaimHelper.CurrentSettings, ref bWage, ref strDistributionsResult, ref lngWage);
             TextView textViewCalcPreview;
             RowTextResults2UserControl rt2UserControl;
-            foreach (DocumentModel.PageRecord salaryType in ClaimHelper.CurrentSettings.SalaryTypesList)
+            foreach (DocumentModel.PageRecord salaryType in ClaimHelper.CurrentSettings.Pages)
             {
                 strColumnNumber = null;
                 char c = '=';
                 // The calculation result is one '='-separated string with one factor per salary
-                // type, in list order. It must hold at least as many values as SalaryTypesList has
+                // type, in list order. It must hold at least as many values as Pages has
                 // entries, or this index throws.
                 strColumnNumber = strDistributionsResult.Split(c)[iLine];
                 // The row's damage is the entered amount times its factor, e.g. an amount of 20000
                 // with a factor of 1.250 gives 25000. Convert.ToSingle parses with the current
                 // culture, which was set to nl-NL above, so the factor text is read with a decimal
                 // comma.
-                fltColTot = salaryType.SalaryTypeFactor * Convert.ToSingle(strColumnNumber);
+                fltColTot = salaryType.Amount * Convert.ToSingle(strColumnNumber);
 
                 // The loop position picks the display row. Position 0 fills tr2 and position 5
                 // fills tr7. Each case reads its figures by enum index rather than from
@@ -140,51 +140,51 @@ namespace App.Dialogs
                 switch (iLine)
                 {
                     case 0:
-                        tr2.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typVergelijkbaar].SalaryTypeFactor, 2, true, false, false);
+                        tr2.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typVergelijkbaar].Amount, 2, true, false, false);
 
-                        tr2.StartDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typVergelijkbaar].StartDateAsDate;
-                        tr2.EndDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typVergelijkbaar].EndDateAsDate;
-                        tr2.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3);
+                        tr2.StartDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typVergelijkbaar].StartDate;
+                        tr2.EndDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typVergelijkbaar].EndDate;
+                        tr2.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3, true, false, false);
                         tr2.CalculatedDamageText = ClaimHelper.FormatCurrency(fltColTot, 2, true, false, false);
                         break;
                     case 1:
-                        tr3.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typBruto].SalaryTypeFactor, 2, true, false, false);
+                        tr3.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typBruto].Amount, 2, true, false, false);
 
-                        tr3.StartDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typBruto].StartDateAsDate;
-                        tr3.EndDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typBruto].EndDateAsDate;
-                        tr3.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3);
+                        tr3.StartDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typBruto].StartDate;
+                        tr3.EndDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typBruto].EndDate;
+                        tr3.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3, true, false, false);
                         tr3.CalculatedDamageText = ClaimHelper.FormatCurrency(fltColTot, 2, true, false, false);
                         break;
                     case 2:
-                        tr4.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typFiscaalLoon].SalaryTypeFactor, 2, true, false, false);
+                        tr4.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typFiscaalLoon].Amount, 2, true, false, false);
 
-                        tr4.StartDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typFiscaalLoon].StartDateAsDate;
-                        tr4.EndDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typFiscaalLoon].EndDateAsDate;
-                        tr4.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3);
+                        tr4.StartDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typFiscaalLoon].StartDate;
+                        tr4.EndDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typFiscaalLoon].EndDate;
+                        tr4.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3, true, false, false);
                         tr4.CalculatedDamageText = ClaimHelper.FormatCurrency(fltColTot, 2, true, false, false);
                         break;
                     case 3:
-                        tr5.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typFiscaalWinst].SalaryTypeFactor, 2, true, false, false);
+                        tr5.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typFiscaalWinst].Amount, 2, true, false, false);
 
-                        tr5.StartDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typFiscaalWinst].StartDateAsDate;
-                        tr5.EndDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typFiscaalWinst].EndDateAsDate;
-                        tr5.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3);
+                        tr5.StartDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typFiscaalWinst].StartDate;
+                        tr5.EndDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typFiscaalWinst].EndDate;
+                        tr5.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3, true, false, false);
                         tr5.CalculatedDamageText = ClaimHelper.FormatCurrency(fltColTot, 2, true, false, false);
                         break;
                     case 4:
-                        tr6.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typOfficieel].SalaryTypeFactor, 2, true, false, false);
+                        tr6.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typOfficieel].Amount, 2, true, false, false);
 
-                        tr6.StartDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typOfficieel].StartDateAsDate;
-                        tr6.EndDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typOfficieel].EndDateAsDate;
-                        tr6.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3);
+                        tr6.StartDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typOfficieel].StartDate;
+                        tr6.EndDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typOfficieel].EndDate;
+                        tr6.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3, true, false, false);
                         tr6.CalculatedDamageText = ClaimHelper.FormatCurrency(fltColTot, 2, true, false, false);
                         break;
                     case 5:
-                        tr7.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typWerkelijk].SalaryTypeFactor, 2, true, false, false);
+                        tr7.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typWerkelijk].Amount, 2, true, false, false);
 
-                        tr7.StartDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typWerkelijk].StartDateAsDate;
-                        tr7.EndDateText = ClaimHelper.CurrentSettings.SalaryTypesList[(Int16)enSalaryTypes.typWerkelijk].EndDateAsDate;
-                        tr7.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3);
+                        tr7.StartDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typWerkelijk].StartDate;
+                        tr7.EndDateText = ClaimHelper.CurrentSettings.Pages[(Int16)enSalaryTypes.typWerkelijk].EndDate;
+                        tr7.CwFactorText = ClaimHelper.FormatCurrency(Convert.ToSingle(strColumnNumber), 3, true, false, false);
                         tr7.CalculatedDamageText = ClaimHelper.FormatCurrency(fltColTot, 2, true, false, false);
                         break;
                 }
@@ -228,20 +228,20 @@ namespace App.Dialogs
             }
 
             TextView textViewBottomDivider = new TextView(view.Context);
-            // The period code is cut out of CalculationValue using enum values as start and
+            // The period code is cut out of the text of Level using enum values as start and
             // length. A string that is too short makes Substring throw, and text that is not
             // numeric makes Convert.ToInt32 throw.
-            int iPeriod = Convert.ToInt32(ClaimHelper.CurrentSettings.CalculationPeriodRange.CalculationValue.Substring((Int16)enPeriodRange.perShortestPeriod, (Int16)enPeriodRange.perLongestPeriod));
+            int iPeriod = Convert.ToInt32(ClaimHelper.CurrentSettings.Metrics.Level.ToString().Substring((Int16)enPeriodRange.perShortestPeriod, (Int16)enPeriodRange.perLongestPeriod));
             string strPeriod;
             switch (iPeriod)
             {
-                case (Int16)enPeriodRange.perOdd: strPeriod = ClaimHelper.cDgl(1); break;
-                case (Int16)enPeriodRange.per2Months: strPeriod = ClaimHelper.cDgl(2); break;
-                case (Int16)enPeriodRange.per3Months: strPeriod = ClaimHelper.cDgl(3); break;
-                case (Int16)enPeriodRange.per4Months: strPeriod = ClaimHelper.cDgl(4); break;
-                case (Int16)enPeriodRange.per5Months: strPeriod = ClaimHelper.cDgl(5); break;
+                case (Int16)enPeriodRange.perOdd: strPeriod = StringResources.GetString(1); break;
+                case (Int16)enPeriodRange.per2Months: strPeriod = StringResources.GetString(2); break;
+                case (Int16)enPeriodRange.per3Months: strPeriod = StringResources.GetString(3); break;
+                case (Int16)enPeriodRange.per4Months: strPeriod = StringResources.GetString(4); break;
+                case (Int16)enPeriodRange.per5Months: strPeriod = StringResources.GetString(5); break;
                 // Any code that matches no listed period falls back to the sixth text.
-                default: strPeriod = ClaimHelper.cDgl(6); break;
+                default: strPeriod = StringResources.GetString(6); break;
             }
             textViewBottomDivider.Text = "x " + strPeriod;
             textViewBottomDivider.SetPadding(0, 8, 0, 8);
@@ -268,12 +268,12 @@ namespace App.Dialogs
 
             // GetExternalFilesDir(null) is the app-specific external storage root. The subfolder
             // is created when absent so that the path combined below has a parent directory.
-            string strFilePath = new Java.IO.File(Android.App.Application.Context.GetExternalFilesDir(null), ClaimHelper.cDgl(1199)).ToString();
+            string strFilePath = new Java.IO.File(Android.App.Application.Context.GetExternalFilesDir(null), StringResources.GetString(1199)).ToString();
             if (!System.IO.Directory.Exists(strFilePath))
             {
                 System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(strFilePath);
             }
-            string newPath = System.IO.Path.Combine(strFilePath, ClaimHelper.cDgl(1245));
+            string newPath = System.IO.Path.Combine(strFilePath, StringResources.GetString(1245));
             Syncfusion.SfPdfViewer.Android.SfPdfViewer pdfViewer = new Syncfusion.SfPdfViewer.Android.SfPdfViewer(view.Context);
             // The stream is opened read-only and closed right after the document is loaded. The
             // viewer is expected to have read what it needs by then.

@@ -5,7 +5,7 @@ namespace App.Dialogs {
 	class DocumentModel {
 
 		/// <summary>
-		/// Plain holder for a document's name, header, size metrics and page list; every member may
+		/// Plain holder for a document's name, header, metrics and page list; every member may
 		/// stay null until set.
 		/// </summary>
 		internal class Document {
@@ -41,10 +41,10 @@ namespace App.Dialogs {
 		/// </summary>
 		internal class PageRecord {
 			private int index;
-			private string name;
-			private long size;
-			private string title;
-			private string type;
+			private string startDate;
+			private long amount;
+			private string endDate;
+			private string description;
 			private string location;
 
 			internal int Index {
@@ -52,24 +52,24 @@ namespace App.Dialogs {
 				set { index = value; }
 			}
 
-			internal string Name {
-				get { return name; }
-				set { name = value; }
+			internal string StartDate {
+				get { return startDate; }
+				set { startDate = value; }
 			}
 
-			internal long Size {
-				get { return size; }
-				set { size = value; }
+			internal long Amount {
+				get { return amount; }
+				set { amount = value; }
 			}
 
-			internal string Title {
-				get { return title; }
-				set { title = value; }
+			internal string EndDate {
+				get { return endDate; }
+				set { endDate = value; }
 			}
 
-			internal string Type {
-				get { return type; }
-				set { type = value; }
+			internal string Description {
+				get { return description; }
+				set { description = value; }
 			}
 
 			internal string Location {
@@ -97,110 +97,110 @@ namespace App.Dialogs {
 		}
 
 		/// <summary>
-		/// Document properties; Major and Minor are kept as separate integers.
+		/// Claim header; Language and Category are kept as separate integers.
 		/// </summary>
 		internal class HeaderInfo {
-			private string subject;
-			private string author;
-			private string keywords;
-			private string creator;
-			private string producer;
-			private string title;
-			private int minor;
-			private int major;
+			private string infix;
+			private string initials;
+			private string birthDate;
+			private string reference;
+			private string remarks;
+			private string lastName;
+			private int category;
+			private int language;
 
-			internal int Major {
-				get { return major; }
-				set { major = value; }
+			internal int Language {
+				get { return language; }
+				set { language = value; }
 			}
 
-			internal int Minor {
-				get { return minor; }
-				set { minor = value; }
+			internal int Category {
+				get { return category; }
+				set { category = value; }
 			}
 
-			internal string Title {
-				get { return title; }
-				set { title = value; }
+			internal string LastName {
+				get { return lastName; }
+				set { lastName = value; }
 			}
 
-			internal string Subject {
-				get { return subject; }
-				set { subject = value; }
+			internal string Infix {
+				get { return infix; }
+				set { infix = value; }
 			}
 
-			internal string Author {
-				get { return author; }
-				set { author = value; }
+			internal string Initials {
+				get { return initials; }
+				set { initials = value; }
 			}
 
-			internal string Keywords {
-				get { return keywords; }
-				set { keywords = value; }
+			internal string BirthDate {
+				get { return birthDate; }
+				set { birthDate = value; }
 			}
 
-			internal string Creator {
-				get { return creator; }
-				set { creator = value; }
+			internal string Reference {
+				get { return reference; }
+				set { reference = value; }
 			}
 
-			internal string Producer {
-				get { return producer; }
-				set { producer = value; }
+			internal string Remarks {
+				get { return remarks; }
+				set { remarks = value; }
 			}
 		}
 
 		/// <summary>
-		/// Width and Height are floats, while the four edges are whole integers.
+		/// Percentage and Rate are floats, while Gender, Option, Code and Level are whole integers.
 		/// </summary>
 		internal class MetricsInfo {
-			private string name;
-			private float width;
-			private float height;
-			private int left;
-			private int top;
-			private int right;
-			private int bottom;
-			private long size;
+			private string occupation;
+			private float percentage;
+			private float rate;
+			private int gender;
+			private int option;
+			private int code;
+			private int level;
+			private long income;
 
-			internal string Name {
-				get { return name; }
-				set { name = value; }
+			internal string Occupation {
+				get { return occupation; }
+				set { occupation = value; }
 			}
 
-			internal float Width {
-				get { return width; }
-				set { width = value; }
+			internal float Percentage {
+				get { return percentage; }
+				set { percentage = value; }
 			}
 
-			internal float Height {
-				get { return height; }
-				set { height = value; }
+			internal float Rate {
+				get { return rate; }
+				set { rate = value; }
 			}
 
-			internal int Left {
-				get { return left; }
-				set { left = value; }
+			internal int Gender {
+				get { return gender; }
+				set { gender = value; }
 			}
 
-			internal int Top {
-				get { return top; }
-				set { top = value; }
+			internal int Option {
+				get { return option; }
+				set { option = value; }
 			}
 
-			internal int Right {
-				get { return right; }
-				set { right = value; }
+			internal int Code {
+				get { return code; }
+				set { code = value; }
 			}
 
-			internal int Bottom {
-				get { return bottom; }
-				set { bottom = value; }
+			internal int Level {
+				get { return level; }
+				set { level = value; }
 			}
 
-			internal long Size {
-				get { return size; }
-				set { size = value; }
+			internal long Income {
+				get { return income; }
+				set { income = value; }
 			}
 		}
 	}

@@ -6,6 +6,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using Letselschade_Berekenen;
 
 //Create a class called SliderDialog
 //The visibility of SliderDialog class, here it is internal

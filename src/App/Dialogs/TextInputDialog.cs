@@ -6,6 +6,7 @@ using Android.OS;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+using Letselschade_Berekenen;
 
 //Create a class called TextInputDialog
 //The visibility of the TextInputDialog class, here it is internal

@@ -8,7 +8,7 @@ using System;
 namespace App.Dialogs
 {
     /// <summary>
-    /// Text dialog whose confirmed value is always exactly one character.
+    /// Text dialog whose confirmed value is the whole text typed.
     /// </summary>
     class TextInputDialogFragment : DialogFragment
     {
@@ -50,11 +50,6 @@ namespace App.Dialogs
                 if(editText.Text.Length == 0)
                 {
                     editText.Text = 0.ToString();
-                }
-                // Only the first character is kept. For example, "42" becomes "4".
-                if (editText.Text.Length > 1)
-                {
-                    editText.Text = editText.Text.Substring(0, 1);
                 }
                 // Invoke throws when no handler is subscribed.
                 this.dialogButtonPressed.Invoke(this, new TextInputResult() { ReturnValue = editText.Text });

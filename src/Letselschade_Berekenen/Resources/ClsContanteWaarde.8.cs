@@ -1,4 +1,5 @@
 using Android.Graphics;
+using StringTable = App.Dialogs;
 
 namespace Letselschade_Berekenen.Resources
 {

@@ -466,13 +466,13 @@ namespace Letselschade_Berekenen.Resources
         {
             // The folder is created if absent, because the print adapter is handed a path inside
             // it.
-            string reportFolder = new Java.IO.File(Application.Context.GetExternalFilesDir(null), "Lbs").ToString();
+            string reportFolder = new Java.IO.File(Application.Context.GetExternalFilesDir(null), "Documents").ToString();
             if (!System.IO.Directory.Exists(reportFolder))
             {
                 System.IO.Directory.CreateDirectory(reportFolder);
             }
 
-            string reportFile = System.IO.Path.Combine(reportFolder, "Lbs.pdf");
+            string reportFile = System.IO.Path.Combine(reportFolder, "FinanceleSchadeberekening.pdf");
 
             PrintManager printManager = (PrintManager)vp.Context.GetSystemService(Context.PrintService);
             var printAdapter = new ClaimHelper.FilePrintAdapter(reportFile);

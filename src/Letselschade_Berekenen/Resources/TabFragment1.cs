@@ -94,12 +94,12 @@ namespace Letselschade_Berekenen.Resources
             m_GryCol = ClaimHelper.GetColor(Context, Resource.Color.letselschadeTypHtzTbl_OtrSubBgCol);
             // Fills the cells from the current settings each time the view is created. Edits made
             // through the dialogs change only the cell text here.
-            m_TxVwDatSdInp.Text = ClaimHelper.CurrentSettings.Claim.Title;
-            m_TxVwExeInpT.Text = ClaimHelper.CurrentSettings.Claim.Reference;
-            m_TxVwExeInsT.Text = ClaimHelper.CurrentSettings.Claim.Description;
-            m_TxVwExeStT.Text = ClaimHelper.CurrentSettings.Claim.DateText;
-            m_TxVwExeTilT.Text = ClaimHelper.IntToLabel(ClaimHelper.CurrentSettings.Claim.LabelIndex);
-            m_TxVwExeCatT.Text = ClaimHelper.IntToCategory(ClaimHelper.CurrentSettings.Claim.CategoryIndex);
+            m_TxVwDatSdInp.Text = ClaimHelper.CurrentSettings.Header.LastName;
+            m_TxVwExeInpT.Text = ClaimHelper.CurrentSettings.Header.Infix;
+            m_TxVwExeInsT.Text = ClaimHelper.CurrentSettings.Header.Initials;
+            m_TxVwExeStT.Text = ClaimHelper.CurrentSettings.Header.BirthDate;
+            m_TxVwExeTilT.Text = ClaimHelper.IntToLabel(ClaimHelper.CurrentSettings.Header.Language);
+            m_TxVwExeCatT.Text = ClaimHelper.IntToCategory(ClaimHelper.CurrentSettings.Header.Category);
             return view;
         }
         /// <summary>
@@ -214,8 +214,8 @@ namespace Letselschade_Berekenen.Resources
             // The dialog opens with the cell's current text, so confirming without changes keeps
             // the same value.
             TextInputDialog dlg = new TextInputDialog(m_TxVwDatSdInp.Text, Resource.String.letselschadeTypHtzDlg_DatSd);
-            dlg.RequestValue += DelgEvtHdl_W_EvtData_Request;
-            dlg.RequestCancel += DelgEvtHdl_W_EvtData_Cancel;
+            dlg.TextConfirmed += DelgEvtHdl_W_EvtData_Request;
+            dlg.Dismissed += DelgEvtHdl_W_EvtData_Cancel;
             // Every dialog is shown with the same empty tag, so a dialog cannot be looked up by
             // its tag.
             dlg.Show(FragmentManager, "");
@@ -227,8 +227,8 @@ namespace Letselschade_Berekenen.Resources
             ClaimHelper.ApplyTextBackground(m_TxVwExeInpT, Resource.Color.letselschadeTypHtzTbl_Bdy, m_OrgCol);
             m_TblRwInsFrst.SetBackgroundResource(Resource.Drawable.letselschadeTypHtzTbl_RowInsFrstInpSet);
             TextInputDialog dlg1 = new TextInputDialog(m_TxVwExeInpT.Text, Resource.String.letselschadeTypHtzDlg_ExeInp);
-            dlg1.RequestValue += DelgEvtHdl_W_EvtData_Request;
-            dlg1.RequestCancel += DelgEvtHdl_W_EvtData_Cancel;
+            dlg1.TextConfirmed += DelgEvtHdl_W_EvtData_Request;
+            dlg1.Dismissed += DelgEvtHdl_W_EvtData_Cancel;
             dlg1.Show(FragmentManager, "");
         }
         private void TxVwExeInsOnClick(object sender, System.EventArgs e)
@@ -238,8 +238,8 @@ namespace Letselschade_Berekenen.Resources
             ClaimHelper.ApplyTextBackground(m_TxVwExeInsT, Resource.Color.letselschadeTypHtzTbl_Bdy, m_OrgCol);
             m_TblRwExeFrst.SetBackgroundResource(Resource.Drawable.letselschadeTypHtzTbl_RowExeFrstInpSet);
             TextInputDialog dlg2 = new TextInputDialog(m_TxVwExeInsT.Text, Resource.String.letselschadeTypHtzDlg_ExeIns);
-            dlg2.RequestValue += DelgEvtHdl_W_EvtData_Request;
-            dlg2.RequestCancel += DelgEvtHdl_W_EvtData_Cancel;
+            dlg2.TextConfirmed += DelgEvtHdl_W_EvtData_Request;
+            dlg2.Dismissed += DelgEvtHdl_W_EvtData_Cancel;
             dlg2.Show(FragmentManager, "");
         }
         private void TxVwExeStOnClick(object sender, System.EventArgs e)
@@ -265,8 +265,8 @@ namespace Letselschade_Berekenen.Resources
             // The current label text is converted back to its index so the list opens with that
             // entry preselected.
             ListDialogFragment dlg4 = new ListDialogFragment(ClaimHelper.GetLabelList(), ClaimHelper.LabelToInt(m_TxVwExeTilT.Text), Resource.String.letselschadeTypHtzDlg_Lbl);
-            dlg4.RequestValue += DelgEvtHdl_W_OptData_ComboBox;
-            dlg4.RequestCancel += DelgEvtHdl_W_OptData_ComboBoxCancel;
+            dlg4.dialogButtonPressed += DelgEvtHdl_W_OptData_ComboBox;
+            dlg4.dialogDismissed += DelgEvtHdl_W_OptData_ComboBoxCancel;
             dlg4.Show(FragmentManager, "");
         }
         private void TxVwExeCatOnClick(object sender, System.EventArgs e)
@@ -277,8 +277,8 @@ namespace Letselschade_Berekenen.Resources
             // Same pattern as the label list, using the category list and its conversion
             // functions.
             ListDialogFragment dlg5 = new ListDialogFragment(ClaimHelper.GetCategoryList(), ClaimHelper.CategoryToInt(m_TxVwExeCatT.Text), Resource.String.letselschadeTypHtzDlg_Cat);
-            dlg5.RequestValue += DelgEvtHdl_W_OptData_ComboBox;
-            dlg5.RequestCancel += DelgEvtHdl_W_OptData_ComboBoxCancel;
+            dlg5.dialogButtonPressed += DelgEvtHdl_W_OptData_ComboBox;
+            dlg5.dialogDismissed += DelgEvtHdl_W_OptData_ComboBoxCancel;
             dlg5.Show(FragmentManager, "");
         }
         /// <summary>

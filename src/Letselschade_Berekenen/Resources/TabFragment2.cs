@@ -95,17 +95,17 @@ namespace Letselschade_Berekenen.Resources
             yellow_color = ClaimHelper.GetColor(Context, EmbeddedData.ReadInt32(31268));
 
             //set form fields
-            begindatum_berekening.Text = ClaimHelper.CurrentSettings.Calculation.StartDateText;
-            // Start date comes from Calculation while every other value comes from Person.
-            einddatum_berekening.Text = ClaimHelper.CurrentSettings.Person.EndDateText;
-            geslacht.Text = ClaimHelper.IntToGender(ClaimHelper.CurrentSettings.Person.Gender);
-            bedrag.Text = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Person.Amount, EmbeddedData.ReadInt32(31272), EmbeddedData.ReadInt32(31276) != 0, EmbeddedData.ReadInt32(31280) != 0, EmbeddedData.ReadInt32(31284) != 0);
+            begindatum_berekening.Text = ClaimHelper.CurrentSettings.Header.Reference;
+            // Start date comes from Header while every other value comes from Metrics.
+            einddatum_berekening.Text = ClaimHelper.CurrentSettings.Metrics.Occupation;
+            geslacht.Text = ClaimHelper.IntToGender(ClaimHelper.CurrentSettings.Metrics.Gender);
+            bedrag.Text = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Metrics.Income, EmbeddedData.ReadInt32(31272), EmbeddedData.ReadInt32(31276) != 0, EmbeddedData.ReadInt32(31280) != 0, EmbeddedData.ReadInt32(31284) != 0);
             // The percentage texts carry a suffix. ParseFloat is later handed these same texts, so
             // the suffix has to stay in a form that ParseFloat accepts.
-            percentage.Text = ClaimHelper.CurrentSettings.Person.Percentage.ToString() + StringResources.GetString(5210);
-            percentage_pro.Text = ClaimHelper.CurrentSettings.Person.ProPercentage.ToString() + StringResources.GetString(5210);
-            geslacht2.Text = ClaimHelper.IntToGender(ClaimHelper.CurrentSettings.Person.PartnerGender);
-            tabel.Text = ClaimHelper.GetDamageTypeName(ClaimHelper.CurrentSettings.Person.TableType);
+            percentage.Text = ClaimHelper.CurrentSettings.Metrics.Percentage.ToString() + StringResources.GetString(5210);
+            percentage_pro.Text = ClaimHelper.CurrentSettings.Metrics.Rate.ToString() + StringResources.GetString(5210);
+            geslacht2.Text = ClaimHelper.IntToGender(ClaimHelper.CurrentSettings.Metrics.Option);
+            tabel.Text = ClaimHelper.GetDamageTypeName(ClaimHelper.CurrentSettings.Metrics.Code);
 
             // Applies backgrounds and visibility once the texts are filled in, because visibility
             // depends on the gender texts set just above.
@@ -432,8 +432,8 @@ namespace Letselschade_Berekenen.Resources
             ListDialogFragment ldf;
             // The list opens with the current gender preselected by its code.
             ldf = new ListDialogFragment(ClaimHelper.GetGenderList(), ClaimHelper.GenderToInt(geslacht.Text), EmbeddedData.ReadInt32(31664));
-            ldf.ListDialogClosed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogClosedHandler);
-            ldf.ListDialogCancel += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogCancelHandler);
+            ldf.dialogButtonPressed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogClosedHandler);
+            ldf.dialogDismissed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogCancelHandler);
             ldf.Show(base.FragmentManager, StringResources.GetString(17215));
         }
 
@@ -446,8 +446,8 @@ namespace Letselschade_Berekenen.Resources
             // Formatting is stripped before editing, so the dialog shows a bare number that
             // Convert.ToSingle can read when it comes back.
             tidf = new TextInputDialogFragment(ClaimHelper.StripNumberFormatting(bedrag.Text), EmbeddedData.ReadInt32(31680));
-            tidf.TextInputDialogClosed += new EventHandler<TextInputDialogFragment.TextInputResult>(TextInputClosedHandler);
-            tidf.TextInputDialogCancel += new EventHandler<TextInputDialogFragment.TextInputResult>(TextInputCancelHandler);
+            tidf.dialogButtonPressed += new EventHandler<TextInputDialogFragment.TextInputResult>(TextInputClosedHandler);
+            tidf.dialogDismissed += new EventHandler<TextInputDialogFragment.TextInputResult>(TextInputCancelHandler);
             tidf.Show(base.FragmentManager, StringResources.GetString(17215));
         }
 
@@ -460,8 +460,8 @@ namespace Letselschade_Berekenen.Resources
             // The slider starts at the current displayed percentage, parsed back from its text
             // with the suffix included.
             sd = new SliderDialog(ClaimHelper.ParseFloat(percentage.Text, EmbeddedData.ReadInt32(31696) != 0), EmbeddedData.ReadInt32(31700), EmbeddedData.ReadInt32(31704), EmbeddedData.ReadInt32(31708) != 0, StringResources.GetString(5210), EmbeddedData.ReadInt32(31712));
-            sd.SliderDialogClosed += new EventHandler<SliderDialog.SliderResult>(SliderClosedHandler);
-            sd.SliderDialogCancel += new EventHandler<SliderDialog.SliderResult>(SliderCancelHandler);
+            sd.ValueConfirmed += new EventHandler<SliderDialog.SliderResult>(SliderClosedHandler);
+            sd.Dismissed += new EventHandler<SliderDialog.SliderResult>(SliderCancelHandler);
             sd.Show(base.FragmentManager, StringResources.GetString(17215));
         }
 
@@ -474,8 +474,8 @@ namespace Letselschade_Berekenen.Resources
             // Same slider set-up as the percentage field. Both report through SliderClosedHandler,
             // so only sourceClick tells them apart.
             sd = new SliderDialog(ClaimHelper.ParseFloat(percentage_pro.Text, EmbeddedData.ReadInt32(31728) != 0), EmbeddedData.ReadInt32(31732), EmbeddedData.ReadInt32(31736), EmbeddedData.ReadInt32(31740) != 0, StringResources.GetString(5210), EmbeddedData.ReadInt32(31744));
-            sd.SliderDialogClosed += new EventHandler<SliderDialog.SliderResult>(SliderClosedHandler);
-            sd.SliderDialogCancel += new EventHandler<SliderDialog.SliderResult>(SliderCancelHandler);
+            sd.ValueConfirmed += new EventHandler<SliderDialog.SliderResult>(SliderClosedHandler);
+            sd.Dismissed += new EventHandler<SliderDialog.SliderResult>(SliderCancelHandler);
             sd.Show(base.FragmentManager, StringResources.GetString(17215));
         }
 
@@ -486,8 +486,8 @@ namespace Letselschade_Berekenen.Resources
             ClaimHelper.ApplyTextBackground(geslacht2, EmbeddedData.ReadInt32(31756), yellow_color);
             ListDialogFragment ldf;
             ldf = new ListDialogFragment(ClaimHelper.GetGenderList(), ClaimHelper.GenderToInt(geslacht2.Text), EmbeddedData.ReadInt32(31760));
-            ldf.ListDialogClosed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogClosedHandler);
-            ldf.ListDialogCancel += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogCancelHandler);
+            ldf.dialogButtonPressed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogClosedHandler);
+            ldf.dialogDismissed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogCancelHandler);
             ldf.Show(base.FragmentManager, StringResources.GetString(17215));
         }
 
@@ -500,8 +500,8 @@ namespace Letselschade_Berekenen.Resources
             // The list is built from the static mortality table. The current selection is the code
             // parsed from the displayed table text.
             ldf = new ListDialogFragment(ClaimHelper.GetMonthNames(sterftetabel), ClaimHelper.ParseCode(tabel.Text), EmbeddedData.ReadInt32(31776));
-            ldf.ListDialogClosed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogClosedHandler);
-            ldf.ListDialogCancel += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogCancelHandler);
+            ldf.dialogButtonPressed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogClosedHandler);
+            ldf.dialogDismissed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogCancelHandler);
             ldf.Show(base.FragmentManager, StringResources.GetString(17215));
         }
 

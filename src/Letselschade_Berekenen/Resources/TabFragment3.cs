@@ -12,7 +12,7 @@ namespace Letselschade_Berekenen.Resources
 {
     /// <summary>
     /// Tab fragment that shows six claim items (indices 0 to 5 of
-    /// ClaimHelper.CurrentSettings.Items) under a header row. It acts as the date-set listener for
+    /// ClaimHelper.CurrentSettings.Pages) under a header row. It acts as the date-set listener for
     /// every date picker it opens, so one OnDateSet serves all rows and both date fields.
     /// </summary>
     public class TabFragment3 : Android.Support.V4.App.Fragment, DatePickerDialog.IOnDateSetListener
@@ -196,36 +196,36 @@ namespace Letselschade_Berekenen.Resources
             Date_Button.SetTextViewColors(Resource.Layout.row_text_user_control, TextColor1);
 
             // The row text becomes the working copy from here on. Later edits and date checks read
-            // and write the row texts, not Items.
-            SD_Button.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Items[0].Amount, 2, true, false, false);
-            SD_Button.StartDateText = ClaimHelper.CurrentSettings.Items[0].StartDate;
-            SD_Button.EndDateText = ClaimHelper.CurrentSettings.Items[0].EndDate;
-            SD_Button.DescriptionText = ClaimHelper.CurrentSettings.Items[0].Description;
+            // and write the row texts, not Pages.
+            SD_Button.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[0].Amount, 2, true, false, false);
+            SD_Button.StartDateText = ClaimHelper.CurrentSettings.Pages[0].StartDate;
+            SD_Button.EndDateText = ClaimHelper.CurrentSettings.Pages[0].EndDate;
+            SD_Button.DescriptionText = ClaimHelper.CurrentSettings.Pages[0].Description;
 
-            ED_Button.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Items[1].Amount, 2, true, false, false);
-            ED_Button.StartDateText = ClaimHelper.CurrentSettings.Items[1].StartDate;
-            ED_Button.EndDateText = ClaimHelper.CurrentSettings.Items[1].EndDate;
-            ED_Button.DescriptionText = ClaimHelper.CurrentSettings.Items[1].Description;
+            ED_Button.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[1].Amount, 2, true, false, false);
+            ED_Button.StartDateText = ClaimHelper.CurrentSettings.Pages[1].StartDate;
+            ED_Button.EndDateText = ClaimHelper.CurrentSettings.Pages[1].EndDate;
+            ED_Button.DescriptionText = ClaimHelper.CurrentSettings.Pages[1].Description;
 
-            LossOfOpportunity.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Items[2].Amount, 2, true, false, false);
-            LossOfOpportunity.StartDateText = ClaimHelper.CurrentSettings.Items[2].StartDate;
-            LossOfOpportunity.EndDateText = ClaimHelper.CurrentSettings.Items[2].EndDate;
-            LossOfOpportunity.DescriptionText = ClaimHelper.CurrentSettings.Items[2].Description;
+            LossOfOpportunity.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[2].Amount, 2, true, false, false);
+            LossOfOpportunity.StartDateText = ClaimHelper.CurrentSettings.Pages[2].StartDate;
+            LossOfOpportunity.EndDateText = ClaimHelper.CurrentSettings.Pages[2].EndDate;
+            LossOfOpportunity.DescriptionText = ClaimHelper.CurrentSettings.Pages[2].Description;
 
-            LossOfServices.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Items[3].Amount, 2, true, false, false);
-            LossOfServices.StartDateText = ClaimHelper.CurrentSettings.Items[3].StartDate;
-            LossOfServices.EndDateText = ClaimHelper.CurrentSettings.Items[3].EndDate;
-            LossOfServices.DescriptionText = ClaimHelper.CurrentSettings.Items[3].Description;
+            LossOfServices.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[3].Amount, 2, true, false, false);
+            LossOfServices.StartDateText = ClaimHelper.CurrentSettings.Pages[3].StartDate;
+            LossOfServices.EndDateText = ClaimHelper.CurrentSettings.Pages[3].EndDate;
+            LossOfServices.DescriptionText = ClaimHelper.CurrentSettings.Pages[3].Description;
 
-            AdditionalTravelKm.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Items[4].Amount, 2, true, false, false);
-            AdditionalTravelKm.StartDateText = ClaimHelper.CurrentSettings.Items[4].StartDate;
-            AdditionalTravelKm.EndDateText = ClaimHelper.CurrentSettings.Items[4].EndDate;
-            AdditionalTravelKm.DescriptionText = ClaimHelper.CurrentSettings.Items[4].Description;
+            AdditionalTravelKm.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[4].Amount, 2, true, false, false);
+            AdditionalTravelKm.StartDateText = ClaimHelper.CurrentSettings.Pages[4].StartDate;
+            AdditionalTravelKm.EndDateText = ClaimHelper.CurrentSettings.Pages[4].EndDate;
+            AdditionalTravelKm.DescriptionText = ClaimHelper.CurrentSettings.Pages[4].Description;
 
-            AdditionalTravelTime.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Items[5].Amount, 2, true, false, false);
-            AdditionalTravelTime.StartDateText = ClaimHelper.CurrentSettings.Items[5].StartDate;
-            AdditionalTravelTime.EndDateText = ClaimHelper.CurrentSettings.Items[5].EndDate;
-            AdditionalTravelTime.DescriptionText = ClaimHelper.CurrentSettings.Items[5].Description;
+            AdditionalTravelTime.AmountText = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Pages[5].Amount, 2, true, false, false);
+            AdditionalTravelTime.StartDateText = ClaimHelper.CurrentSettings.Pages[5].StartDate;
+            AdditionalTravelTime.EndDateText = ClaimHelper.CurrentSettings.Pages[5].EndDate;
+            AdditionalTravelTime.DescriptionText = ClaimHelper.CurrentSettings.Pages[5].Description;
         }
 
         /// <summary>
@@ -392,7 +392,7 @@ namespace Letselschade_Berekenen.Resources
                         startDate = newDate;
                         // The opposite bound is parsed from what the row currently shows, under
                         // the nl-NL culture. An edit made earlier in the same session is therefore
-                        // compared even though Items was not updated.
+                        // compared even though Pages was not updated.
                         endDate = ClaimHelper.ParseDate(SD_Button.EndDateText);
                         msg = SD_Button.StartDateText;
                     }
@@ -517,8 +517,8 @@ namespace Letselschade_Berekenen.Resources
                         // The amount is edited from the row text with its currency formatting
                         // stripped. The 8 is passed to the dialog as given.
                         TextInputDialogFragment amountPicker = new TextInputDialogFragment(ClaimHelper.StripNumberFormatting(SD_Button.AmountText), 8);
-                        amountPicker.ReturnAmount += ReturnAmount_Listener;
-                        amountPicker.WindowCancelled += CancelWindow_Listener;
+                        amountPicker.dialogButtonPressed += ReturnAmount_Listener;
+                        amountPicker.dialogDismissed += CancelWindow_Listener;
                         amountPicker.Show(this.FragmentManager, "");
                         break;
                     case Resource.Id.edit_start:
@@ -548,8 +548,8 @@ namespace Letselschade_Berekenen.Resources
                         // The existing description is offered for editing. The 26 is passed to the
                         // dialog as given.
                         TextInputDialog textPicker = new TextInputDialog(SD_Button.DescriptionText, 26);
-                        textPicker.ReturnText += ReturnText_Listener;
-                        textPicker.WindowCancelled += CancelTextWindow_Listener;
+                        textPicker.TextConfirmed += ReturnText_Listener;
+                        textPicker.Dismissed += CancelTextWindow_Listener;
                         textPicker.Show(this.FragmentManager, "");
                         break;
                 }
@@ -584,8 +584,8 @@ namespace Letselschade_Berekenen.Resources
                 {
                     case Resource.Id.edit_amount:
                         TextInputDialogFragment amountPicker = new TextInputDialogFragment(ClaimHelper.StripNumberFormatting(ED_Button.AmountText), 8);
-                        amountPicker.ReturnAmount += ReturnAmount_Listener;
-                        amountPicker.WindowCancelled += CancelWindow_Listener;
+                        amountPicker.dialogButtonPressed += ReturnAmount_Listener;
+                        amountPicker.dialogDismissed += CancelWindow_Listener;
                         amountPicker.Show(this.FragmentManager, "");
                         break;
                     case Resource.Id.edit_start:
@@ -607,8 +607,8 @@ namespace Letselschade_Berekenen.Resources
                     case Resource.Id.edit_description:
                         calType = DateField.Description;
                         TextInputDialog textPicker = new TextInputDialog(ED_Button.DescriptionText, 26);
-                        textPicker.ReturnText += ReturnText_Listener;
-                        textPicker.WindowCancelled += CancelTextWindow_Listener;
+                        textPicker.TextConfirmed += ReturnText_Listener;
+                        textPicker.Dismissed += CancelTextWindow_Listener;
                         textPicker.Show(this.FragmentManager, "");
                         break;
                 }
@@ -640,8 +640,8 @@ namespace Letselschade_Berekenen.Resources
                 {
                     case Resource.Id.edit_amount:
                         TextInputDialogFragment amountPicker = new TextInputDialogFragment(ClaimHelper.StripNumberFormatting(LossOfOpportunity.AmountText), 8);
-                        amountPicker.ReturnAmount += ReturnAmount_Listener;
-                        amountPicker.WindowCancelled += CancelWindow_Listener;
+                        amountPicker.dialogButtonPressed += ReturnAmount_Listener;
+                        amountPicker.dialogDismissed += CancelWindow_Listener;
                         amountPicker.Show(this.FragmentManager, "");
                         break;
                     case Resource.Id.edit_start:
@@ -663,8 +663,8 @@ namespace Letselschade_Berekenen.Resources
                     case Resource.Id.edit_description:
                         calType = DateField.Description;
                         TextInputDialog textPicker = new TextInputDialog(LossOfOpportunity.DescriptionText, 26);
-                        textPicker.ReturnText += ReturnText_Listener;
-                        textPicker.WindowCancelled += CancelTextWindow_Listener;
+                        textPicker.TextConfirmed += ReturnText_Listener;
+                        textPicker.Dismissed += CancelTextWindow_Listener;
                         textPicker.Show(this.FragmentManager, "");
                         break;
                 }
@@ -696,8 +696,8 @@ namespace Letselschade_Berekenen.Resources
                 {
                     case Resource.Id.edit_amount:
                         TextInputDialogFragment amountPicker = new TextInputDialogFragment(ClaimHelper.StripNumberFormatting(LossOfServices.AmountText), 8);
-                        amountPicker.ReturnAmount += ReturnAmount_Listener;
-                        amountPicker.WindowCancelled += CancelWindow_Listener;
+                        amountPicker.dialogButtonPressed += ReturnAmount_Listener;
+                        amountPicker.dialogDismissed += CancelWindow_Listener;
                         amountPicker.Show(this.FragmentManager, "");
                         break;
                     case Resource.Id.edit_start:
@@ -719,8 +719,8 @@ namespace Letselschade_Berekenen.Resources
                     case Resource.Id.edit_description:
                         calType = DateField.Description;
                         TextInputDialog textPicker = new TextInputDialog(LossOfServices.DescriptionText, 26);
-                        textPicker.ReturnText += ReturnText_Listener;
-                        textPicker.WindowCancelled += CancelTextWindow_Listener;
+                        textPicker.TextConfirmed += ReturnText_Listener;
+                        textPicker.Dismissed += CancelTextWindow_Listener;
                         textPicker.Show(this.FragmentManager, "");
                         break;
                 }
@@ -752,8 +752,8 @@ namespace Letselschade_Berekenen.Resources
                 {
                     case Resource.Id.edit_amount:
                         TextInputDialogFragment amountPicker = new TextInputDialogFragment(ClaimHelper.StripNumberFormatting(AdditionalTravelKm.AmountText), 8);
-                        amountPicker.ReturnAmount += ReturnAmount_Listener;
-                        amountPicker.WindowCancelled += CancelWindow_Listener;
+                        amountPicker.dialogButtonPressed += ReturnAmount_Listener;
+                        amountPicker.dialogDismissed += CancelWindow_Listener;
                         amountPicker.Show(this.FragmentManager, "");
                         break;
                     case Resource.Id.edit_start:
@@ -775,8 +775,8 @@ namespace Letselschade_Berekenen.Resources
                     case Resource.Id.edit_description:
                         calType = DateField.Description;
                         TextInputDialog textPicker = new TextInputDialog(AdditionalTravelKm.DescriptionText, 26);
-                        textPicker.ReturnText += ReturnText_Listener;
-                        textPicker.WindowCancelled += CancelTextWindow_Listener;
+                        textPicker.TextConfirmed += ReturnText_Listener;
+                        textPicker.Dismissed += CancelTextWindow_Listener;
                         textPicker.Show(this.FragmentManager, "");
                         break;
                 }
@@ -808,8 +808,8 @@ namespace Letselschade_Berekenen.Resources
                 {
                     case Resource.Id.edit_amount:
                         TextInputDialogFragment amountPicker = new TextInputDialogFragment(ClaimHelper.StripNumberFormatting(AdditionalTravelTime.AmountText), 8);
-                        amountPicker.ReturnAmount += ReturnAmount_Listener;
-                        amountPicker.WindowCancelled += CancelWindow_Listener;
+                        amountPicker.dialogButtonPressed += ReturnAmount_Listener;
+                        amountPicker.dialogDismissed += CancelWindow_Listener;
                         amountPicker.Show(this.FragmentManager, "");
                         break;
                     case Resource.Id.edit_start:
@@ -831,8 +831,8 @@ namespace Letselschade_Berekenen.Resources
                     case Resource.Id.edit_description:
                         calType = DateField.Description;
                         TextInputDialog textPicker = new TextInputDialog(AdditionalTravelTime.DescriptionText, 26);
-                        textPicker.ReturnText += ReturnText_Listener;
-                        textPicker.WindowCancelled += CancelTextWindow_Listener;
+                        textPicker.TextConfirmed += ReturnText_Listener;
+                        textPicker.Dismissed += CancelTextWindow_Listener;
                         textPicker.Show(this.FragmentManager, "");
                         break;
                 }

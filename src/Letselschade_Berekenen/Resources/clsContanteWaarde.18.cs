@@ -1,4 +1,5 @@
 using App.Dialogs;
+using StringTable = App.Dialogs;
 
 namespace Letselschade_Berekenen.Resources
 {

@@ -1,6 +1,7 @@
 using Android.Views;
 using Android.Widget;
 using Android.OS;
+using StringTable = App.Dialogs;
 
 namespace Letselschade_Berekenen.Resources
 {

@@ -10,9 +10,9 @@ namespace Letselschade_Berekenen.Resources
             long var_Onderdeel1 = EmbeddedData.ReadInt32(2484);
             long var_Onderdeel2 = EmbeddedData.ReadInt32(2488);
             long var_Onderdeel3 = EmbeddedData.ReadInt32(2492);
-			// Amounts at or below the threshold, and a zero rate, skip the calculation and return
+			// Amounts at or below the threshold, and a Gender of 0, skip the calculation and return
 			// the fixed result.
-			if (var_BedragInVeelvoudTermijnbedrag <= EmbeddedData.ReadInt32(2496) || var_ObjDossier.Settings.Rate == 0)
+			if (var_BedragInVeelvoudTermijnbedrag <= EmbeddedData.ReadInt32(2496) || var_ObjDossier.Metrics.Gender == 0)
 			{
 				return EmbeddedData.ReadInt32(2500);
 			}
@@ -22,13 +22,13 @@ namespace Letselschade_Berekenen.Resources
 			}
 			else
 			{
-				var_Onderdeel1 = var_ObjDossier.Settings.Deductible;
+				var_Onderdeel1 = var_ObjDossier.Metrics.Income;
 			}
 			// The tiered calculation works on the amount left after the part taken off above.
 			var_Onderdeel2 = CalculateTieredAmount(var_BedragInVeelvoudTermijnbedrag - var_Onderdeel1);
 			// Convert.ToInt32 rounds half to even and throws OverflowException outside the int
 			// range.
-			var_Onderdeel3 = System.Convert.ToInt32(var_Onderdeel2 * Scratch.Factor / EmbeddedData.ReadSingle(2508));
+			var_Onderdeel3 = System.Convert.ToInt32(var_Onderdeel2 * Scratch.SecondaryPercentage / EmbeddedData.ReadSingle(2508));
 			// Results under the lower bound are replaced by a fixed value.
 			if (var_Onderdeel3 < EmbeddedData.ReadInt32(2512))
 			{
@@ -40,11 +40,11 @@ namespace Letselschade_Berekenen.Resources
 		{
 			// Both dates are read from their trailing characters, so the date strings must have a
 			// fixed-width year at the end; a shorter string makes Substring throw.
-			return Convert.ToInt32(var_aObjDossier.Victim.AccidentDate.Substring(var_aObjDossier.Victim.AccidentDate.Length - EmbeddedData.ReadInt32(2520))) - Convert.ToInt32(var_aObjDossier.Victim.BirthDate.Substring(var_aObjDossier.Victim.BirthDate.Length - EmbeddedData.ReadInt32(2524)));
+			return Convert.ToInt32(var_aObjDossier.Header.Reference.Substring(var_aObjDossier.Header.Reference.Length - EmbeddedData.ReadInt32(2520))) - Convert.ToInt32(var_aObjDossier.Header.BirthDate.Substring(var_aObjDossier.Header.BirthDate.Length - EmbeddedData.ReadInt32(2524)));
 		}
 		private int GetInclusiveYearCount(DocumentModel.Document var_aObjDossier)
 		{
-			return Convert.ToInt32(var_aObjDossier.Settings.CalculationDate.Substring(var_aObjDossier.Settings.CalculationDate.Length - EmbeddedData.ReadInt32(2528))) - Convert.ToInt32(var_aObjDossier.Victim.BirthDate.Substring(var_aObjDossier.Victim.BirthDate.Length - EmbeddedData.ReadInt32(2532))) + EmbeddedData.ReadInt32(2536);
+			return Convert.ToInt32(var_aObjDossier.Metrics.Occupation.Substring(var_aObjDossier.Metrics.Occupation.Length - EmbeddedData.ReadInt32(2528))) - Convert.ToInt32(var_aObjDossier.Header.BirthDate.Substring(var_aObjDossier.Header.BirthDate.Length - EmbeddedData.ReadInt32(2532))) + EmbeddedData.ReadInt32(2536);
 		}
 		private float CalculatePartialFactor(string var_aTafelleeftijdTot, string var_aTafelleeftijdVan)
 		{
@@ -65,15 +65,15 @@ namespace Letselschade_Berekenen.Resources
 		}
 		private long CalculateTotalLoss(bool var_bOpslagfactorToepassen, DocumentModel.Document var_aObjDossier)
 		{
-			if (var_aObjDossier.Settings.Rate == 0)
+			if (var_aObjDossier.Metrics.Gender == 0)
 			{
 				return EmbeddedData.ReadInt32(2592);
 			}
             int var_rentefactorIndex = EmbeddedData.ReadInt32(2596);
 			DateTime var_DTDatum = default(DateTime);
             float var_Opslagfactor = EmbeddedData.ReadSingle(2600);
-			long var_RentetafelPeriodeA_Bedrag = var_aObjDossier.Settings.Deductible;
-			DateTime var_DTVerantwoordingDatum = ClaimHelper.ParseDate(var_aObjDossier.Settings.CalculationDate);
+			long var_RentetafelPeriodeA_Bedrag = var_aObjDossier.Metrics.Income;
+			DateTime var_DTVerantwoordingDatum = ClaimHelper.ParseDate(var_aObjDossier.Metrics.Occupation);
 			DateTime var_EindDatum = GetLatestEntryDate(var_aObjDossier);
 			DateTime var_DatumXlus = default(DateTime);
 			bool var_bMaandenvaktor = EmbeddedData.ReadInt32(2604) != 0;
@@ -81,8 +81,8 @@ namespace Letselschade_Berekenen.Resources
 			int var_AantalJaren = var_EindDatum.Year - var_DTVerantwoordingDatum.Year;
 			// The tables hold one row per calendar year from the calculation year to the latest
 			// end date and one column per entry.
-			float[,] var_RentevoetfactorPeriodeAVar = new float[var_AantalJaren + EmbeddedData.ReadInt32(2612), var_aObjDossier.Entries.Count];
-			long[,] var_ContanteWaarde_A_Var_Tabel = new long[var_AantalJaren + EmbeddedData.ReadInt32(2616), var_aObjDossier.Entries.Count];
+			float[,] var_RentevoetfactorPeriodeAVar = new float[var_AantalJaren + EmbeddedData.ReadInt32(2612), var_aObjDossier.Pages.Count];
+			long[,] var_ContanteWaarde_A_Var_Tabel = new long[var_AantalJaren + EmbeddedData.ReadInt32(2616), var_aObjDossier.Pages.Count];
 			long[] var_Contant_Periode_A_Jaartotaal = new long[var_AantalJaren + EmbeddedData.ReadInt32(2620)];
 			long[] var_ContanteWaarde_T_Var_Rentetafel = new long[var_AantalJaren + EmbeddedData.ReadInt32(2624)];
 			long var_ContanteWaarde_T_Totaal = EmbeddedData.ReadInt32(2636);
@@ -91,9 +91,9 @@ namespace Letselschade_Berekenen.Resources
 			// factor times its yearly amount.
 			while (var_Index_x <= var_EindDatum.Year)
 			{
-                foreach (DocumentModel.PageRecord var_aObjOpslagfactoren in var_aObjDossier.Entries)
+                foreach (DocumentModel.PageRecord var_aObjOpslagfactoren in var_aObjDossier.Pages)
 				{
-					var_DTDatum = ClampDate(var_aObjOpslagfactoren.StartDate, EmbeddedData.ReadInt32(2640) != 0, var_aObjDossier.Victim.AccidentDate, var_aObjDossier.Settings.CalculationDate);
+					var_DTDatum = ClampDate(var_aObjOpslagfactoren.StartDate, EmbeddedData.ReadInt32(2640) != 0, var_aObjDossier.Header.Reference, var_aObjDossier.Metrics.Occupation);
 					var_bMaandenvaktor = EmbeddedData.ReadInt32(2644) != 0;
 					if (var_DTDatum <= ClaimHelper.BuildDate(var_Index_x, EmbeddedData.ReadInt32(2648), EmbeddedData.ReadInt32(2652)))
 					{
@@ -219,14 +219,14 @@ namespace Letselschade_Berekenen.Resources
 		}
 		private float CalculatePresentValue(DateTime var_aVanDatum, DateTime var_aTotDatum, bool var_aMaandennaJaar, DocumentModel.Document var_aObjDossier, bool var_aTijdvakMetTafelFactor = false, bool var_aIndicatieKind = false)
 		{
-			DateTime var_Berekeningsdatum = ClaimHelper.ParseDate(var_aObjDossier.Settings.CalculationDate);
+			DateTime var_Berekeningsdatum = ClaimHelper.ParseDate(var_aObjDossier.Metrics.Occupation);
 			float var_dagenTijdvak = EmbeddedData.ReadSingle(2744);
 			float var_dagenVoorVanDatum = EmbeddedData.ReadSingle(2748);
 			float var_AantalTafeldagenTot = EmbeddedData.ReadSingle(2752);
 			bool var_AantalTafeldagenTotMetVaktor = EmbeddedData.ReadInt32(2756) != 0;
 			float var_AantalTafeldagenVan = EmbeddedData.ReadSingle(2760);
 			bool var_AantalTafeldagenVanMetVaktor = EmbeddedData.ReadInt32(2764) != 0;
-			int var_Leeftijd = GetWholeYearsBetween(ClaimHelper.ParseDate(var_aObjDossier.Victim.BirthDate), var_Berekeningsdatum);
+			int var_Leeftijd = GetWholeYearsBetween(ClaimHelper.ParseDate(var_aObjDossier.Header.BirthDate), var_Berekeningsdatum);
 			int var_VaktorIndex_x = EmbeddedData.ReadInt32(2768);
 			// A period that ended before the calculation date adds nothing to the present value.
 			if (var_aTotDatum < var_Berekeningsdatum)
@@ -250,7 +250,7 @@ namespace Letselschade_Berekenen.Resources
 				// Each slot is the growth of the indexation rate over the discount of the interest
 				// rate after that many years; with equal percentages the ratio is 1 for every
 				// year.
-				var_VaktorIndexFactor[var_VaktorIndex_x] = (float)Math.Pow(EmbeddedData.ReadSingle(2792) + var_aObjDossier.Settings.IndexationPercentage / EmbeddedData.ReadSingle(2796), var_VaktorIndex_x) / (float)Math.Pow(EmbeddedData.ReadSingle(2800) + var_aObjDossier.Settings.InterestPercentage / EmbeddedData.ReadSingle(2804), var_VaktorIndex_x);
+				var_VaktorIndexFactor[var_VaktorIndex_x] = (float)Math.Pow(EmbeddedData.ReadSingle(2792) + var_aObjDossier.Metrics.Rate / EmbeddedData.ReadSingle(2796), var_VaktorIndex_x) / (float)Math.Pow(EmbeddedData.ReadSingle(2800) + var_aObjDossier.Metrics.Percentage / EmbeddedData.ReadSingle(2804), var_VaktorIndex_x);
 				if (var_aMaandennaJaar)
 				{
 					// PriceIndex is indexed by age plus year offset, so the victim's age at the
@@ -307,8 +307,8 @@ namespace Letselschade_Berekenen.Resources
         private float CalculateDiscountFactor(DateTime var_aVanDatum, int var_AantalTijdvakken, bool var_aMaandennaJaar, DocumentModel.Document var_aObjDossier)
 		{
             float var_f_GetOpslagfactor = EmbeddedData.ReadSingle(2848);
-            int var_DTTafelDatum = GetWholeYearsBetween(ClaimHelper.ParseDate(var_aObjDossier.Victim.BirthDate), var_aVanDatum);
-			var_f_GetOpslagfactor = (float)Math.Pow(EmbeddedData.ReadSingle(2852) + var_aObjDossier.Settings.IndexationPercentage / EmbeddedData.ReadSingle(2856), var_AantalTijdvakken) / (float)Math.Pow(EmbeddedData.ReadSingle(2860) + var_aObjDossier.Settings.InterestPercentage / EmbeddedData.ReadSingle(2864), var_AantalTijdvakken);
+            int var_DTTafelDatum = GetWholeYearsBetween(ClaimHelper.ParseDate(var_aObjDossier.Header.BirthDate), var_aVanDatum);
+			var_f_GetOpslagfactor = (float)Math.Pow(EmbeddedData.ReadSingle(2852) + var_aObjDossier.Metrics.Rate / EmbeddedData.ReadSingle(2856), var_AantalTijdvakken) / (float)Math.Pow(EmbeddedData.ReadSingle(2860) + var_aObjDossier.Metrics.Percentage / EmbeddedData.ReadSingle(2864), var_AantalTijdvakken);
 			if (var_aMaandennaJaar)
 			{
 				var_f_GetOpslagfactor *= (float)PriceIndex[var_DTTafelDatum + var_AantalTijdvakken] / (float)PriceIndex[var_DTTafelDatum];
@@ -429,8 +429,8 @@ namespace Letselschade_Berekenen.Resources
 		private DateTime GetLatestEntryDate(DocumentModel.Document var_aObjDossier)
 		{
 			DateTime var_OverlijdenVerzorgingsplichtige = default(DateTime);
-			var_OverlijdenVerzorgingsplichtige = ClaimHelper.ParseDate(var_aObjDossier.Settings.CalculationDate);
-			foreach (DocumentModel.PageRecord var_aObjOpslagfactoren in var_aObjDossier.Entries)
+			var_OverlijdenVerzorgingsplichtige = ClaimHelper.ParseDate(var_aObjDossier.Metrics.Occupation);
+			foreach (DocumentModel.PageRecord var_aObjOpslagfactoren in var_aObjDossier.Pages)
 			{
 				if (ClaimHelper.ParseDate(var_aObjOpslagfactoren.EndDate) > var_OverlijdenVerzorgingsplichtige)
 				{

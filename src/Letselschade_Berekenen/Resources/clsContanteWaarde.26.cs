@@ -13,28 +13,28 @@ namespace Letselschade_Berekenen.Resources
             /// Fields are never initialised, so each long starts at 0 and each float at 0f until a
             /// setter runs.
             /// </summary>
-            long longConstant1;
-            long longConstant2;
-            long longConstant3;
-            long longConstant4;
-            long longConstant5;
+            long firstTierLimit;
+            long secondTierLimit;
+            long amount1;
+            long amount2;
+            long amount3;
 
-            long longConstant6;
-            long longConstant7;
-            long longConstant8;
+            long amount4;
+            long amount5;
+            long amount6;
 
             /// <summary>
             /// float holds only about seven significant digits, so a double or decimal value
             /// assigned here is rounded before it is stored.
             /// </summary>
-            float floatConstant1;
-            float floatConstant2;
-            float floatConstant3;
-            float floatConstant4;
-            float floatConstant5;
+            float percentage;
+            float secondaryPercentage;
+            float firstTierRate;
+            float secondTierRate;
+            float thirdTierRate;
 
-            long longConstant9;
-            long longConstant10;
+            long amount7;
+            long amount8;
 
             #region Contructor
             /// <summary>
@@ -52,94 +52,94 @@ namespace Letselschade_Berekenen.Resources
             /// Plain pass-through accessors with no validation: negative, zero or repeated
             /// assignments are all stored as given.
             /// </summary>
-            public long LongConstant1
+            public long FirstTierLimit
             {
-                get { return longConstant1; }
-                set { longConstant1 = value; }
+                get { return firstTierLimit; }
+                set { firstTierLimit = value; }
             }
 
-            public long LongConstant2
+            public long SecondTierLimit
             {
-                get { return longConstant2; }
-                set { longConstant2 = value; }
+                get { return secondTierLimit; }
+                set { secondTierLimit = value; }
             }
 
-            public long LongConstant3
+            public long Amount1
             {
-                get { return longConstant3; }
-                set { longConstant3 = value; }
+                get { return amount1; }
+                set { amount1 = value; }
             }
 
-            public long LongConstant4
+            public long Amount2
             {
-                get { return longConstant4; }
-                set { longConstant4 = value; }
+                get { return amount2; }
+                set { amount2 = value; }
             }
 
-            public long LongConstant5
+            public long Amount3
             {
-                get { return longConstant5; }
-                set { longConstant5 = value; }
+                get { return amount3; }
+                set { amount3 = value; }
             }
 
-            public long LongConstant6
+            public long Amount4
             {
-                get { return longConstant6; }
-                set { longConstant6 = value; }
+                get { return amount4; }
+                set { amount4 = value; }
             }
 
-            public long LongConstant7
+            public long Amount5
             {
-                get { return longConstant7; }
-                set { longConstant7 = value; }
+                get { return amount5; }
+                set { amount5 = value; }
             }
 
-            public long LongConstant8
+            public long Amount6
             {
-                get { return longConstant8; }
-                set { longConstant8 = value; }
+                get { return amount6; }
+                set { amount6 = value; }
             }
 
-            public float FloatConstant1
+            public float Percentage
             {
-                get { return floatConstant1; }
-                set { floatConstant1 = value; }
+                get { return percentage; }
+                set { percentage = value; }
             }
 
-            public float FloatConstant2
+            public float SecondaryPercentage
             {
-                get { return floatConstant2; }
-                set { floatConstant2 = value; }
+                get { return secondaryPercentage; }
+                set { secondaryPercentage = value; }
             }
 
-            public float FloatConstant3
+            public float FirstTierRate
             {
-                get { return floatConstant3; }
-                set { floatConstant3 = value; }
+                get { return firstTierRate; }
+                set { firstTierRate = value; }
             }
 
-            public float FloatConstant4
+            public float SecondTierRate
             {
-                get { return floatConstant4; }
-                set { floatConstant4 = value; }
+                get { return secondTierRate; }
+                set { secondTierRate = value; }
             }
 
-            public float FloatConstant5
+            public float ThirdTierRate
             {
-                get { return floatConstant5; }
-                set { floatConstant5 = value; }
+                get { return thirdTierRate; }
+                set { thirdTierRate = value; }
             }
 
-            public long LongConstant9
+            public long Amount7
             {
-                get { return longConstant9; }
-                set { longConstant9 = value; }
+                get { return amount7; }
+                set { amount7 = value; }
             }
 
-            public long LongConstant10
+            public long Amount8
             {
-                get { return longConstant10; }
-                set { longConstant10 = value; }
+                get { return amount8; }
+                set { amount8 = value; }
             }
 
             #endregion

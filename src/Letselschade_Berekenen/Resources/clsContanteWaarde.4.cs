@@ -1,3 +1,5 @@
+using StringTable = App.Dialogs;
+
 namespace Letselschade_Berekenen.Resources
 {
     public partial class clsContanteWaarde

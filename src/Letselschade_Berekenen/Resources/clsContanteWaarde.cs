@@ -26,7 +26,7 @@ namespace Letselschade_Berekenen.Resources
 
             // The flag is only written for this calculation method. Otherwise the caller's value
             // is left as it was.
-            if (r.ContanteWaardeStaat.Berekeningswijze == EmbeddedData.ReadInt32(2020))
+            if (r.Metrics.Gender == EmbeddedData.ReadInt32(2020))
                 berekendMetContanteWaarde = EmbeddedData.ReadInt32(2024) != 0;
         }
 
@@ -48,35 +48,35 @@ namespace Letselschade_Berekenen.Resources
 
             float diskonteringsvoet2;
 
-            Amounts = new float[r.StaatParameters.Count];
-            Payments = new long[r.StaatParameters.Count];
+            Amounts = new float[r.Pages.Count];
+            Payments = new long[r.Pages.Count];
 
-            if (r.ContanteWaardeStaat.Geslacht == EmbeddedData.ReadInt32(2044))
+            if (r.Metrics.Option == EmbeddedData.ReadInt32(2044))
             {
                 tafel = EmbeddedData.ReadInt32(2048) != 0;
 
-                DispatchState(r.ContanteWaardeStaat.Levensverwachting, r.Staat.Berekeningsjaar);
+                DispatchState(r.Metrics.Code, r.Header.Language);
             }
 
             int maxJaar;
 
-            DateTime peildatum = ClaimHelper.ParseDate(r.ContanteWaardeStaat.Datum_schademelding);
+            DateTime peildatum = ClaimHelper.ParseDate(r.Metrics.Occupation);
 
-            DateTime startYear = ClaimHelper.ParseDate(r.Staat.Staatperiode);
+            DateTime startYear = ClaimHelper.ParseDate(r.Header.Reference);
 
             int sP = startYear.Year;
 
-            // The latest Einddatum across all lines sets how many years are built. If there are no
+            // The latest EndDate across all lines sets how many years are built. If there are no
             // lines, the start year of the statement is used.
-            foreach (DocumentModel.PageRecord cwP in r.StaatParameters)
+            foreach (DocumentModel.PageRecord cwP in r.Pages)
             {
-                if (ClaimHelper.ParseDate(cwP.Einddatum).Year > sP)
-                    sP = ClaimHelper.ParseDate(cwP.Einddatum).Year;
+                if (ClaimHelper.ParseDate(cwP.EndDate).Year > sP)
+                    sP = ClaimHelper.ParseDate(cwP.EndDate).Year;
             }
 
             maxJaar = sP;
 
-            int startJaar = ClaimHelper.ParseDate(r.Staat.Staatperiode).Year;
+            int startJaar = ClaimHelper.ParseDate(r.Header.Reference).Year;
 
             // range is the number of calendar years from the start of the statement to the latest
             // end date of any line, adjusted by the embedded offset. For example, with a start in
@@ -101,12 +101,12 @@ namespace Letselschade_Berekenen.Resources
 
             for (int i = EmbeddedData.ReadInt32(2144); i <= range; i += EmbeddedData.ReadInt32(2148))
             {
-                foreach (DocumentModel.PageRecord cwP in r.StaatParameters)
+                foreach (DocumentModel.PageRecord cwP in r.Pages)
                 {
                     // Each year's total is the sum of every line's share for that calendar year.
                     YearlyTotals[i] +=
                     GetEntryAmount(startJaar + i,
-                                ClaimHelper.ParseDate(r.Staat.Staatperiode), cwP);
+                                ClaimHelper.ParseDate(r.Header.Reference), cwP);
                 }
             }
 
@@ -115,7 +115,7 @@ namespace Letselschade_Berekenen.Resources
             int NextMaxInterpolatieJaar = MaxInterpolatieJaar - InterpolatieJaar + EmbeddedData.ReadInt32(2152);
 
             DiscFactor = EmbeddedData.ReadSingle(2156) -
-                CalculatePartialFactor(StringResources.GetString(1), r.ContanteWaardeStaat.Datum_schademelding);
+                CalculatePartialFactor(StringResources.GetString(1), r.Metrics.Occupation);
 
             for (int i = EmbeddedData.ReadInt32(2160); i < range; i += EmbeddedData.ReadInt32(2228))
             {
@@ -127,7 +127,7 @@ namespace Letselschade_Berekenen.Resources
                     if (InterpolatieJaar + i >= MaxInterpolatieJaar)
                     {
                         // Both PriceIndex reads depend on DispatchState having filled the table.
-                        // That only happens in the Geslacht branch above, where tafel is also
+                        // That only happens in the Option branch above, where tafel is also
                         // switched.
                         verschil = Convert.ToInt64((PriceIndex[MaxInterpolatieJaar - EmbeddedData.ReadInt32(2172)] -
                         PriceIndex[MaxInterpolatieJaar - EmbeddedData.ReadInt32(2176)]) * DiscFactor);
@@ -151,14 +151,14 @@ namespace Letselschade_Berekenen.Resources
                     // years measured from the reference date rather than from the start of a
                     // calendar year.
                     pj[i] = (float)Math.Pow(EmbeddedData.ReadSingle(2192) + r.
-                        ContanteWaardeStaat.Wordt_verhoogd_met / EmbeddedData.ReadSingle(2196),
+                        Metrics.Rate / EmbeddedData.ReadSingle(2196),
                         i + EmbeddedData.ReadInt32(2200) - MaxInterpolatieJaar + InterpolatieJaar - DiscFactor);
                 }
 
                 if (InterpolatieJaar + i >= MaxInterpolatieJaar)
                 {
                     rentefactor[i] = (float)Math.Pow(EmbeddedData.ReadSingle(2204) + r.
-                        ContanteWaardeStaat.Rente / EmbeddedData.ReadSingle(2208),
+                        Metrics.Percentage / EmbeddedData.ReadSingle(2208),
                         i + EmbeddedData.ReadInt32(2212) - MaxInterpolatieJaar + InterpolatieJaar - DiscFactor);
                 }
 
@@ -231,7 +231,7 @@ namespace Letselschade_Berekenen.Resources
                         // partial year only. The base-year share overlijdensKans is left out of
                         // the balance it applies to.
                         renteOpbouw[i] = Convert.ToInt64((EW3[i - EmbeddedData.ReadInt32(2280)] - overlijdensKans) *
-                        (Math.Pow(EmbeddedData.ReadSingle(2284) + r.ContanteWaardeStaat.Rente / EmbeddedData.ReadSingle(2288),
+                        (Math.Pow(EmbeddedData.ReadSingle(2284) + r.Metrics.Percentage / EmbeddedData.ReadSingle(2288),
                         EmbeddedData.ReadSingle(2292) - DiscFactor) - EmbeddedData.ReadDouble(2296)));
                     }
                     else
@@ -239,7 +239,7 @@ namespace Letselschade_Berekenen.Resources
                         // Every later year accrues one full year of simple interest on the
                         // previous balance.
                         renteOpbouw[i] = Convert.ToInt64(EW3[i - EmbeddedData.ReadInt32(2304)] * r.
-                            ContanteWaardeStaat.Rente / EmbeddedData.ReadSingle(2308));
+                            Metrics.Percentage / EmbeddedData.ReadSingle(2308));
                     }
                 }
 
@@ -249,7 +249,7 @@ namespace Letselschade_Berekenen.Resources
                 EW3[i] = EW3[i - EmbeddedData.ReadInt32(2312)] - EW[i - EmbeddedData.ReadInt32(2316)] + renteOpbouw[i];
             }
 
-            if (r.ContanteWaardeStaat.Berekeningswijze == EmbeddedData.ReadInt32(2324))
+            if (r.Metrics.Gender == EmbeddedData.ReadInt32(2324))
             {
                 // The value set loaded depends on the reference year. Any year past the handled
                 // cases falls to the last set, and years up to the threshold use the defaults.
@@ -281,10 +281,10 @@ namespace Letselschade_Berekenen.Resources
 
                 int y0A = peildatum.Year;
 
-                // Substring throws when Datum_schademelding is shorter than the requested range.
+                // Substring throws when Occupation is shorter than the requested range.
                 // When the compared part differs, discounting starts one step later in both the
                 // index and the year.
-                if (r.ContanteWaardeStaat.Datum_schademelding
+                if (r.Metrics.Occupation
                     .Substring(EmbeddedData.ReadInt32(2336), EmbeddedData.ReadInt32(2340)) != StringResources.GetString(22))
                 {
                     NextMaxInterpolatieJaar += EmbeddedData.ReadInt32(2344);
@@ -308,16 +308,16 @@ namespace Letselschade_Berekenen.Resources
                 }
             }
 
-            foreach (DocumentModel.PageRecord cwP in r.StaatParameters)
+            foreach (DocumentModel.PageRecord cwP in r.Pages)
             {
-                y = ClampDate(cwP.Begindatum, EmbeddedData.ReadInt32(2380) != 0,
-                    r.Staat.Staatperiode, r.ContanteWaardeStaat.Datum_schademelding);
+                y = ClampDate(cwP.StartDate, EmbeddedData.ReadInt32(2380) != 0,
+                    r.Header.Reference, r.Metrics.Occupation);
 
                 diskonteringsvoet1 =
-                CalculateYearFraction(y, ClaimHelper.ParseDate(cwP.Einddatum), peildatum);
+                CalculateYearFraction(y, ClaimHelper.ParseDate(cwP.EndDate), peildatum);
 
                 diskonteringsvoet2 =
-                CalculatePresentValue(y, ClaimHelper.ParseDate(cwP.Einddatum), tafel, r,
+                CalculatePresentValue(y, ClaimHelper.ParseDate(cwP.EndDate), tafel, r,
                     EmbeddedData.ReadInt32(2384) != 0, EmbeddedData.ReadInt32(2388) != 0);
 
                 // In this mode, every line after the first few gets fixed factors in place of the
@@ -328,11 +328,11 @@ namespace Letselschade_Berekenen.Resources
                     diskonteringsvoet2 = EmbeddedData.ReadSingle(2404);
                 }
 
-                // teller indexes Amounts and Payments, which are sized to StaatParameters.Count.
+                // teller indexes Amounts and Payments, which are sized to Pages.Count.
                 // Its starting value and step must keep it inside that size.
                 Amounts[teller] = diskonteringsvoet1 + diskonteringsvoet2;
                 // The cast truncates the fractional part of the payment toward zero.
-                Payments[teller] = (long)(Amounts[teller] * cwP.Bedrag);
+                Payments[teller] = (long)(Amounts[teller] * cwP.Amount);
 
                 teller += EmbeddedData.ReadInt32(2408);
             }
@@ -340,7 +340,7 @@ namespace Letselschade_Berekenen.Resources
             totaleContanteWaarde = cDiscCum[EmbeddedData.ReadInt32(2412)];
 
             for (teller = EmbeddedData.ReadInt32(2416);
-                    teller <= r.StaatParameters.Count - EmbeddedData.ReadInt32(2424);
+                    teller <= r.Pages.Count - EmbeddedData.ReadInt32(2424);
                     teller += EmbeddedData.ReadInt32(2420))
             {
                 contanteWaarde += Amounts[teller] + StringResources.GetString(33);
@@ -348,7 +348,7 @@ namespace Letselschade_Berekenen.Resources
 
             // Without this guard an empty list would leave contanteWaarde unchanged, and the
             // Substring call could throw on a string that is too short.
-            if (r.StaatParameters.Count != 0)
+            if (r.Pages.Count != 0)
             {
                 // This strips the trailing separator that the loop above appends after every
                 // factor.
@@ -363,15 +363,15 @@ namespace Letselschade_Berekenen.Resources
         private long GetEntryAmount(int p1, DateTime p2,
                 DocumentModel.PageRecord p3)
         {
-            DateTime begin = ClaimHelper.ParseDate(p3.Begindatum);
-            DateTime eind = ClaimHelper.ParseDate(p3.Einddatum);
+            DateTime begin = ClaimHelper.ParseDate(p3.StartDate);
+            DateTime eind = ClaimHelper.ParseDate(p3.EndDate);
 
             bool VolgendJaar = EmbeddedData.ReadInt32(2436) != 0;
 
             // The order of the early returns matters. Lines below the minimum amount, years before
             // the line starts, years before the statement period, and years after the line ends
             // all return before any proration is done.
-            if (p3.Bedrag < EmbeddedData.ReadInt32(2440))
+            if (p3.Amount < EmbeddedData.ReadInt32(2440))
                 return EmbeddedData.ReadInt32(2444);
 
             if (p1 < begin.Year)
@@ -399,7 +399,7 @@ namespace Letselschade_Berekenen.Resources
                 // This copies only the date part of p2, which drops any time of day.
                 DateTime NextY = new DateTime(p2.Year, p2.Month, p2.Day);
 
-                if (ClaimHelper.ParseDate(p3.Begindatum) < p2)
+                if (ClaimHelper.ParseDate(p3.StartDate) < p2)
                     NextY = p2;
 
                 DateTime EndY = new DateTime(p1, EmbeddedData.ReadInt32(2468), EmbeddedData.ReadInt32(2472));
@@ -407,7 +407,7 @@ namespace Letselschade_Berekenen.Resources
                 // Convert.ToInt32 rounds to the nearest integer, with ties going to the even
                 // number. It throws OverflowException when the prorated amount falls outside the
                 // int range.
-                return Convert.ToInt32(p3.Bedrag *
+                return Convert.ToInt32(p3.Amount *
                 CalculateElapsedYears(NextY, EndY, ref VolgendJaar));
             }
 
@@ -420,10 +420,10 @@ namespace Letselschade_Berekenen.Resources
                     DateTime start =
                     new DateTime(p2.Year, p2.Month, p2.Day);
 
-                    if (ClaimHelper.ParseDate(p3.Begindatum) < p2)
+                    if (ClaimHelper.ParseDate(p3.StartDate) < p2)
                         start = p2;
 
-                    return Convert.ToInt32(p3.Bedrag *
+                    return Convert.ToInt32(p3.Amount *
                     CalculateElapsedYears(start, eind, ref VolgendJaar));
                 }
             }
@@ -433,12 +433,12 @@ namespace Letselschade_Berekenen.Resources
             if (p1 == eind.Year) {
                 DateTime start = new DateTime(p1, EmbeddedData.ReadInt32(2476), EmbeddedData.ReadInt32(2480));
 
-                return Convert.ToInt32(p3.Bedrag *
+                return Convert.ToInt32(p3.Amount *
                 CalculateElapsedYears(start, eind, ref VolgendJaar));
             }
 
-            // Years that fall fully inside the line's period count the whole Bedrag.
-            return p3.Bedrag;
+            // Years that fall fully inside the line's period count the whole Amount.
+            return p3.Amount;
         }
     }
 }
