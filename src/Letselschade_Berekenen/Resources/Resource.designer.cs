@@ -119,13 +119,12 @@ namespace Letselschade_Berekenen
 
 		public partial class String
 		{
-			public const int letselschadeTypHtzDlg_Cat = 2131099655;
-			public const int letselschadeTypHtzDlg_Cnl = 2131099653;
+			public const int letselschadeTypHtzDlg_Cat = 2131099654;
 			public const int letselschadeTypHtzDlg_Dat = 2131099651;
 			public const int letselschadeTypHtzDlg_DatSd = 2131099648;
 			public const int letselschadeTypHtzDlg_ExeInp = 2131099649;
 			public const int letselschadeTypHtzDlg_ExeIns = 2131099650;
-			public const int letselschadeTypHtzDlg_Lbl = 2131099654;
+			public const int letselschadeTypHtzDlg_Lbl = 2131099653;
 			public const int letselschadeTypHtzDlg_Ok = 2131099652;
 		}
 

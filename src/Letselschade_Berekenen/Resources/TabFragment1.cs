@@ -253,7 +253,7 @@ namespace Letselschade_Berekenen.Resources
             dt = ClaimHelper.ParseDate(m_TxVwExeStT.Text);
             // This fragment itself is passed as the date-set listener, so a confirmed date comes
             // back through OnDateSet.
-            DatePickerDialogFragment dlg3 = new DatePickerDialogFragment(Activity, dt, Resource.String.letselschadeTypHtzDlg_Dat, Resource.String.letselschadeTypHtzDlg_Ok, this, Resource.String.letselschadeTypHtzDlg_Cnl);
+            DatePickerDialogFragment dlg3 = new DatePickerDialogFragment(Activity, dt, 0, 100, this, 0);
             dlg3.DatePickerDialogCancel += DelgEvtHdl_W_OptData_Calendar;
             dlg3.Show(FragmentManager, "");
         }

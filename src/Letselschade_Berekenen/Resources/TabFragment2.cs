@@ -208,9 +208,6 @@ namespace Letselschade_Berekenen.Resources
 
         private void ListDialogClosedHandler(object sender, ListDialogFragment.ListDialogResult e)
         {
-            // SetVisibleState runs before the text is updated. Visibility is therefore computed
-            // from the text as it was before this choice.
-            SetVisibleState();
             // The list dialog serves the first gender, the second gender and the table. Only the
             // branch matching sourceClick is written, and an unmatched state changes nothing.
             if ((int)sourceClick == EmbeddedData.ReadInt32(31460))
@@ -227,6 +224,7 @@ namespace Letselschade_Berekenen.Resources
                 // table list the dialog was built from.
                 tabel.Text = ClaimHelper.GetMonthName(e.ReturnValue, sterftetabel);
             }
+            SetVisibleState();
         }
 
         private void ListDialogCancelHandler(object sender, ListDialogFragment.ListDialogResult e)
