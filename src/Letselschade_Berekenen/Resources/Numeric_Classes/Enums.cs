@@ -1,7 +1,7 @@
 namespace Letselschade_Berekenen.Resources.Numeric_Classes
 {
     /// <summary>
-    /// Indexes into SalaryTypesList, in the order the six rows are shown.
+    /// Indexes into the claim's Pages, in the order the six rows are shown.
     /// </summary>
     public enum enSalaryTypes
     {
@@ -14,8 +14,8 @@ namespace Letselschade_Berekenen.Resources.Numeric_Classes
     }
 
     /// <summary>
-    /// perShortestPeriod and perLongestPeriod are the start and length of the period code in
-    /// CalculationValue; the other members are the codes, one per period text.
+    /// perShortestPeriod and perLongestPeriod are the start and length of the period code in the
+    /// text it is cut from; the other members are the codes, one per period text.
     /// </summary>
     public enum enPeriodRange
     {
