@@ -71,14 +71,9 @@ namespace Syncfusion.Pdf.Graphics
 		}
 	}
 
-	[System.Flags]
 	public enum PdfFontStyle
 	{
-		Regular = 0,
-		Bold = 1,
-		Italic = 2,
-		Underline = 4,
-		Strikeout = 8
+		Regular = 0
 	}
 
 	public enum PdfTextAlignment
@@ -111,25 +106,6 @@ namespace Syncfusion.Pdf.Graphics
 	public abstract class PdfFont
 	{
 		internal XFont Inner;
-		internal PdfFontStyle Style;
-
-		// PdfSharpCore 1.3.67 leaves out the bold and italic simulation that a font resolver asks
-		// for, so they are drawn here: bold as the text twice, a little apart, italic slanted.
-		// Underline and strikeout PdfSharpCore draws itself.
-		internal void DrawString (XGraphics g, string text, XBrush brush, double x, double y)
-		{
-			XGraphicsState state = g.Save ();
-			if ((Style & PdfFontStyle.Italic) != 0) {
-				g.TranslateTransform (x, y + Inner.GetHeight ());
-				g.MultiplyTransform (new XMatrix (1, 0, -0.2, 1, 0, 0));
-				x = 0;
-				y = -Inner.GetHeight ();
-			}
-			g.DrawString (text, Inner, brush, new XPoint (x, y), XStringFormats.TopLeft);
-			if ((Style & PdfFontStyle.Bold) != 0)
-				g.DrawString (text, Inner, brush, new XPoint (x + Inner.Size / 30, y), XStringFormats.TopLeft);
-			g.Restore (state);
-		}
 	}
 
 	public class PdfTrueTypeFont : PdfFont
@@ -143,7 +119,6 @@ namespace Syncfusion.Pdf.Graphics
 			MemoryStream data = new MemoryStream ();
 			fontStream.CopyTo (data);
 			Inner = FontData.Font (FontData.Register (data.ToArray ()), size, style);
-			Style = style;
 		}
 
 		internal PdfTrueTypeFont (XFont inner)
@@ -153,7 +128,7 @@ namespace Syncfusion.Pdf.Graphics
 	}
 
 	// Serves PdfSharpCore the font bytes the stand-in was given, one face name for each distinct
-	// font file, whatever the style (PdfFont.DrawString draws bold and italic).
+	// font file.
 	sealed class FontData : IFontResolver
 	{
 		static readonly List<byte[]> faces = new List<byte[]> ();
@@ -238,7 +213,7 @@ namespace Syncfusion.Pdf.Interactive
 			using (XGraphics g = page.Open ()) {
 				size = g.MeasureString (Text, Font.Inner);
 				size.Height = Font.Inner.GetHeight ();
-				Font.DrawString (g, Text, XBrushes.Black, location.X, location.Y);
+				g.DrawString (Text, Font.Inner, XBrushes.Black, new XPoint (location.X, location.Y), XStringFormats.TopLeft);
 			}
 			double left = page.Left + location.X;
 			double bottom = page.Inner.Height.Point - page.Top - location.Y - size.Height;

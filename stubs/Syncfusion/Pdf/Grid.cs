@@ -242,7 +242,7 @@ namespace Syncfusion.Pdf.Grid
 				else if (format.Alignment == PdfTextAlignment.Right)
 					tx += space;
 				if (line.Length > 0)
-					font.DrawString (g, line, brush, tx, ty);
+					g.DrawString (line, font.Inner, brush, new XPoint (tx, ty), XStringFormats.TopLeft);
 				ty += lineHeight;
 			}
 			g.Restore ();
