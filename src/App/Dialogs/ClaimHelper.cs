@@ -1871,7 +1871,12 @@ namespace App.Dialogs
 				.Remove(EmbeddedData.ReadInt32(30664), EmbeddedData.ReadInt32(30668))
 				.Remove(EmbeddedData.ReadInt32(30648), EmbeddedData.ReadInt32(30652));
 
-			if (activation.Length != device.Length || withoutDate(activation) != withoutDate(device)) {
+			Func<string, string> dateOf = text => text.Substring(EmbeddedData.ReadInt32(30680), EmbeddedData.ReadInt32(30684))
+				+ text.Substring(EmbeddedData.ReadInt32(30664), EmbeddedData.ReadInt32(30668))
+				+ text.Substring(EmbeddedData.ReadInt32(30648), EmbeddedData.ReadInt32(30652));
+
+			if (activation.Length != device.Length || withoutDate(activation) != withoutDate(device)
+				|| String.CompareOrdinal(dateOf(activation), dateOf(device)) <= 0) {
 				return false;
 			} 
 
