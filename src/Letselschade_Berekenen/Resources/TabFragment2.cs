@@ -235,12 +235,12 @@ namespace Letselschade_Berekenen.Resources
         private void TextInputClosedHandler(object sender, TextInputDialogFragment.TextInputResult e)
         {
             SetVisibleState();
-            if ((int)sourceClick == EmbeddedData.ReadInt32(31472))
+            if ((int)sourceClick == EmbeddedData.ReadInt32(31472) && float.TryParse(e.ReturnValue, out float amount))
             {
-                // Convert.ToSingle uses the current culture, so the entered text must follow the
-                // separators of the culture set in OnCreateView. Text that cannot be parsed throws
-                // here.
-                bedrag.Text = ClaimHelper.FormatCurrency(Convert.ToSingle(e.ReturnValue), EmbeddedData.ReadInt32(31476), EmbeddedData.ReadInt32(31480) != 0, EmbeddedData.ReadInt32(31484) != 0, EmbeddedData.ReadInt32(31488) != 0);
+                // float.TryParse uses the current culture, so the entered text must follow the
+                // separators of the culture set in OnCreateView. Text that cannot be parsed leaves
+                // the amount as it was.
+                bedrag.Text = ClaimHelper.FormatCurrency(amount, EmbeddedData.ReadInt32(31476), EmbeddedData.ReadInt32(31480) != 0, EmbeddedData.ReadInt32(31484) != 0, EmbeddedData.ReadInt32(31488) != 0);
             }
         }
 

@@ -230,13 +230,15 @@ namespace Letselschade_Berekenen.Resources
 
         /// <summary>
         /// Handles the amount dialog result for the row recorded in SelectedObject. ReturnValue
-        /// goes through Convert.ToSingle under the nl-NL culture, so "12,5" reads as 12.5. Text
-        /// that does not parse throws here. Only the displayed text is updated.
+        /// goes through float.TryParse under the nl-NL culture, so "12,5" reads as 12.5. Text
+        /// that does not parse leaves the row as it was. Only the displayed text is updated.
         /// </summary>
         void ReturnAmount_Listener(object a, TextInputDialogFragment.TextInputResult b)
         {
             // The highlight is cleared before the row text changes, whatever the result is.
             setComponentLayout();
+            if (!float.TryParse(b.ReturnValue, out float amount))
+                return;
 
             // Find the object that was recently selected and update it in our data structure
             switch (SelectedObject)
@@ -244,22 +246,22 @@ namespace Letselschade_Berekenen.Resources
                 // Each case index must match the SelectedObject value that the row's click handler
                 // sets. An index outside 0 to 5 updates nothing.
                 case 0:
-                    SD_Button.AmountText = ClaimHelper.FormatCurrency(Convert.ToSingle(b.ReturnValue), 2, true, false, false);
+                    SD_Button.AmountText = ClaimHelper.FormatCurrency(amount, 2, true, false, false);
                     break;
                 case 1:
-                    ED_Button.AmountText = ClaimHelper.FormatCurrency(Convert.ToSingle(b.ReturnValue), 2, true, false, false);
+                    ED_Button.AmountText = ClaimHelper.FormatCurrency(amount, 2, true, false, false);
                     break;
                 case 2:
-                    LossOfOpportunity.AmountText = ClaimHelper.FormatCurrency(Convert.ToSingle(b.ReturnValue), 2, true, false, false);
+                    LossOfOpportunity.AmountText = ClaimHelper.FormatCurrency(amount, 2, true, false, false);
                     break;
                 case 3:
-                    LossOfServices.AmountText = ClaimHelper.FormatCurrency(Convert.ToSingle(b.ReturnValue), 2, true, false, false);
+                    LossOfServices.AmountText = ClaimHelper.FormatCurrency(amount, 2, true, false, false);
                     break;
                 case 4:
-                    AdditionalTravelKm.AmountText = ClaimHelper.FormatCurrency(Convert.ToSingle(b.ReturnValue), 2, true, false, false);
+                    AdditionalTravelKm.AmountText = ClaimHelper.FormatCurrency(amount, 2, true, false, false);
                     break;
                 case 5:
-                    AdditionalTravelTime.AmountText = ClaimHelper.FormatCurrency(Convert.ToSingle(b.ReturnValue), 2, true, false, false);
+                    AdditionalTravelTime.AmountText = ClaimHelper.FormatCurrency(amount, 2, true, false, false);
                     break;
             }
         }

@@ -396,8 +396,8 @@ namespace Letselschade_Berekenen.Resources
             // in that year.
             if (p1 == p2.Year && p1 < eind.Year)
             {
-                // This copies only the date part of p2, which drops any time of day.
-                DateTime NextY = new DateTime(p2.Year, p2.Month, p2.Day);
+                // This copies only the date part of the begin date, which drops any time of day.
+                DateTime NextY = new DateTime(begin.Year, begin.Month, begin.Day);
 
                 if (ClaimHelper.ParseDate(p3.StartDate) < p2)
                     NextY = p2;
@@ -418,7 +418,7 @@ namespace Letselschade_Berekenen.Resources
                 if (p1 == eind.Year)
                 {
                     DateTime start =
-                    new DateTime(p2.Year, p2.Month, p2.Day);
+                    new DateTime(begin.Year, begin.Month, begin.Day);
 
                     if (ClaimHelper.ParseDate(p3.StartDate) < p2)
                         start = p2;
