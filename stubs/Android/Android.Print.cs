@@ -36,6 +36,8 @@ namespace Android.Print
 		public abstract class WriteResultCallback : Java.Lang.Object
 		{
 			public virtual void OnWriteFinished(PageRange[] pages) { }
+
+			public virtual void OnWriteFailed(string error) { }
 		}
 	}
 

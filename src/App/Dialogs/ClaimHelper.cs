@@ -1649,7 +1649,7 @@ namespace App.Dialogs
 			  StringResources.GetString(5834));
 
 			text = 
-			text.ToString(culture);
+			value.ToString(culture);
 
 			if (replaceSeparator) {
 				text = text.Replace(StringResources.GetString(16952), StringResources.GetString(16955));
@@ -1991,11 +1991,13 @@ namespace App.Dialogs
 					callback.OnWriteFinished(
 					new Android.Print.PageRange[]{Android.Print.PageRange.AllPages});
 				}
-				catch (FileNotFoundException)
+				catch (FileNotFoundException e)
 				{
+					callback.OnWriteFailed(e.Message);
 				}
-				catch (Exception)
+				catch (Exception e)
 				{
+					callback.OnWriteFailed(e.Message);
 				} finally{
 					try {
 						input?.Close();

@@ -47,7 +47,7 @@ namespace App.Dialogs
 
             // The resource name must match the embedded asset exactly. A stream that is not found
             // comes back null, and every font construction after this would then fail.
-            System.IO.Stream fontStream = typeof(Letselschade_Berekenen.Resources.MainActivity).GetTypeInfo().Assembly.GetManifestResourceStream("Letselschade_Berekenen.Assets.Fonts.verdana.ttf");
+            using System.IO.Stream fontStream = typeof(Letselschade_Berekenen.Resources.MainActivity).GetTypeInfo().Assembly.GetManifestResourceStream("Letselschade_Berekenen.Assets.Fonts.verdana.ttf");
 
             // The four sections each call Pages.Add, so the report always has four pages in this
             // order.
