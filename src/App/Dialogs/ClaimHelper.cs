@@ -1991,10 +1991,6 @@ namespace App.Dialogs
 					callback.OnWriteFinished(
 					new Android.Print.PageRange[]{Android.Print.PageRange.AllPages});
 				}
-				catch (FileNotFoundException e)
-				{
-					callback.OnWriteFailed(e.Message);
-				}
 				catch (Exception e)
 				{
 					callback.OnWriteFailed(e.Message);
