@@ -55,7 +55,7 @@ namespace Letselschade_Berekenen.Resources
             {
                 tafel = EmbeddedData.ReadInt32(2048) != 0;
 
-                DispatchState(r.Metrics.Code, r.Header.Language);
+                SelectTable(r.Metrics.Code, r.Header.Language);
             }
 
             int maxJaar;
@@ -126,7 +126,7 @@ namespace Letselschade_Berekenen.Resources
 
                     if (InterpolatieJaar + i >= MaxInterpolatieJaar)
                     {
-                        // Both PriceIndex reads depend on DispatchState having filled the table.
+                        // Both PriceIndex reads depend on SelectTable having filled the table.
                         // That only happens in the Option branch above, where tafel is also
                         // switched.
                         verschil = Convert.ToInt64((PriceIndex[MaxInterpolatieJaar - EmbeddedData.ReadInt32(2172)] -

@@ -15,7 +15,7 @@ namespace Letselschade_Berekenen.Resources
         /// happens. The method does not check for duplicate keys. Whatever happens when two records
         /// carry the same key is left to the type of PriceIndex.
         /// </summary>
-        private void InitializeValues7()
+        private void LoadTable11Set1()
         {
             // The key offset is always a multiple of 8 from 13240, and the value offset is always
             // key offset + 4. For example, the key at 13240 pairs with the value at 13244. C#

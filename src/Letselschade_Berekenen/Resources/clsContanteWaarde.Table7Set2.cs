@@ -12,12 +12,12 @@ namespace Letselschade_Berekenen.Resources
     /// </summary>
     public partial class clsContanteWaarde
     {
-        #region Methode : InitializeValues6()
+        #region Methode : LoadTable7Set2()
         /// <summary>
         /// Vult een deel van de PriceIndex tabel met sleutel/waarde paren
         /// uit de ingebedde constanten.
         /// </summary>
-        private void InitializeValues6()
+        private void LoadTable7Set2()
         {
             // Each record is 8 bytes, a key followed by its value, so the step is 8; the bound is
             // inclusive, giving (21272 - 20344) / 8 + 1 = 117 entries.

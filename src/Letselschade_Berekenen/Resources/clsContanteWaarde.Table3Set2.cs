@@ -13,7 +13,7 @@ namespace Letselschade_Berekenen.Resources
         /// scaling of the factor to a fractional present-value figure has to happen wherever
         /// PriceIndex is read.
         /// </summary>
-        private void InitializeValues()
+        private void LoadTable3Set2()
         {
             // The first pair sets the layout for all the others: key at 16792, factor at 16796,
             // and the next key at 16800. Every line below keeps the same stride of 8. Adding a

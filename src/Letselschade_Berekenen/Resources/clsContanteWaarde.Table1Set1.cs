@@ -2,7 +2,7 @@ using App.Dialogs;
 
 namespace Letselschade_Berekenen.Resources {
     public partial class clsContanteWaarde {
-        private void InitializeValues4() {
+        private void LoadTable1Set1() {
             PriceIndex[EmbeddedData.ReadInt32(4320)] = EmbeddedData.ReadInt32(4324);
             PriceIndex[EmbeddedData.ReadInt32(4328)] = EmbeddedData.ReadInt32(4332);
             PriceIndex[EmbeddedData.ReadInt32(4336)] = EmbeddedData.ReadInt32(4340);

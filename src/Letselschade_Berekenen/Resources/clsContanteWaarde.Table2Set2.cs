@@ -6,7 +6,7 @@ namespace Letselschade_Berekenen.Resources
     {
         #region Methods
 
-        private void InitializeConstants()
+        private void LoadTable2Set2()
         {
             // Reads 111 eight-byte records, from 15904 through 16784 inclusive.
             for (int offset = 15904; offset <= 16784; offset += 8)

@@ -1,15 +1,16 @@
+using App.Dialogs;
 using StringTable = App.Dialogs;
 
 namespace Letselschade_Berekenen.Resources
 {
     public partial class clsContanteWaarde
     {
-        private void InitializeTable2()
+        private void LoadTable9Set1()
         {
-            // Reads 111 pairs, 8 bytes each: a 4-byte key, then its 4-byte value.
-            for (int offset = 3432; offset <= 4312; offset += 8)
+            // Walks 111 eight-byte records: (12344 - 11464) / 8 + 1.
+            for (int offset = 11464; offset <= 12344; offset += 8)
             {
-                // The indexer overwrites, so a repeated key keeps the last value read.
+                // Key then value per record; a repeated key overwrites its earlier value.
                 PriceIndex[StringTable.EmbeddedData.ReadInt32(offset)] = StringTable.EmbeddedData.ReadInt32(offset + 4);
             }
         }

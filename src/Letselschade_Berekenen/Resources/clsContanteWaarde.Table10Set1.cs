@@ -11,7 +11,7 @@ namespace Letselschade_Berekenen.Resources
         /// 13236, which is the last line. The whole block runs from offset 12352 to 13239, 888
         /// bytes in all, so anything else stored in the embedded data must not overlap that range.
         /// </summary>
-        private void PopulateStringTable()
+        private void LoadTable10Set1()
         {
             // The key offset is always a multiple of 8 from 12352, and the value offset is always
             // the key offset plus 4. If the two offsets are swapped or moved by 4, every key is

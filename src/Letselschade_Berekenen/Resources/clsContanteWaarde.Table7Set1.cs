@@ -4,12 +4,12 @@ namespace Letselschade_Berekenen.Resources
 {
     public partial class clsContanteWaarde
     {
-        private void InitializeLookup()
+        private void LoadTable7Set1()
         {
-            // Reads 111 eight-byte records, each a key then its factor.
-            for (int offset = 23056; offset <= 23936; offset += 8)
+            // Reads 8-byte records from 9648 to 10568 inclusive: 116 pairs of key then value.
+            for (int offset = 9648; offset <= 10568; offset += 8)
             {
-                // A repeated key keeps the later record's value.
+                // A repeated key overwrites the earlier value.
                 PriceIndex[EmbeddedData.ReadInt32(offset)] = EmbeddedData.ReadInt32(offset + 4);
             }
         }

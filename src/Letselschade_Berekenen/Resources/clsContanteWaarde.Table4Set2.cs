@@ -15,7 +15,7 @@ namespace Letselschade_Berekenen.Resources
         /// not including, 18568. Anything else stored in that range of the embedded data would be
         /// read here as index entries.
         /// </summary>
-        private void InitializeConstantValues()
+        private void LoadTable4Set2()
         {
             // First pair: the key comes from offset 17680 and the value from 17684. The next pair
             // starts 8 bytes later, at 17688. Both halves of a pair must stay 4 bytes apart, or a

@@ -4,7 +4,7 @@ namespace Letselschade_Berekenen.Resources
 {
     public partial class clsContanteWaarde
     {
-        private void InitializeLookupTable()
+        private void LoadTable8Set1()
         {
             // Each entry is stored as a key followed by its value, four bytes apart.
             for (int offset = 10576; offset <= 11456; offset += 8)

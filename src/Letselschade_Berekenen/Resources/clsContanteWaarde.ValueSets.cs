@@ -171,147 +171,148 @@ namespace Letselschade_Berekenen.Resources
 			this.Scratch.Amount8 = EmbeddedData.ReadInt32(3380);
 		}
 		/// <summary>
-		/// Selects a table-setup routine by a. A b of 0 runs the first routine. A b equal to the
-		/// stored value runs the second and returns. Any a outside 0 to 11 does nothing.
+		/// Selects a table-setup routine by table. A tableSet of 0 runs the first routine. A
+		/// tableSet equal to the stored value runs the second and returns. Any table outside 0 to
+		/// 11 does nothing.
 		/// </summary>
-		private void DispatchState(int a, int b)
+		private void SelectTable(int table, int tableSet)
 		{
-			switch (a)
+			switch (table)
 			{
 			default:
 				return;
 			case 0:
 				// When the stored value is also 0, both routines run in turn for that case.
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeTable2();
+					this.LoadTable0Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3384))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3384))
 				{
-					this.InitializeTable();
+					this.LoadTable0Set2();
 					return;
 				}
 				break;
 			case 1:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeValues4();
+					this.LoadTable1Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3388))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3388))
 				{
-					this.PopulateConstantTable();
+					this.LoadTable1Set2();
 					return;
 				}
 				break;
 			case 2:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.PopulateTable2();
+					this.LoadTable2Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3392))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3392))
 				{
-					this.InitializeConstants();
+					this.LoadTable2Set2();
 					return;
 				}
 				break;
 			case 3:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeValues8();
+					this.LoadTable3Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3396))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3396))
 				{
-					this.InitializeValues();
+					this.LoadTable3Set2();
 					return;
 				}
 				break;
 			case 4:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeValues5();
+					this.LoadTable4Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3400))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3400))
 				{
-					this.InitializeConstantValues();
+					this.LoadTable4Set2();
 					return;
 				}
 				break;
 			case 5:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeMappings();
+					this.LoadTable5Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3404))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3404))
 				{
-					this.InitializeEntries();
+					this.LoadTable5Set2();
 					return;
 				}
 				break;
 			case 6:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeValues3();
+					this.LoadTable6Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3408))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3408))
 				{
-					this.PopulateTable();
+					this.LoadTable6Set2();
 					return;
 				}
 				break;
 			case 7:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeValues2();
+					this.LoadTable7Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3412))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3412))
 				{
-					this.InitializeValues6();
+					this.LoadTable7Set2();
 					return;
 				}
 				break;
 			case 8:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeLookupTable();
+					this.LoadTable8Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3416))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3416))
 				{
-					this.PopulateConstants2();
+					this.LoadTable8Set2();
 					return;
 				}
 				break;
 			case 9:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.PopulateConstants();
+					this.LoadTable9Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3420))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3420))
 				{
-					this.InitializeValueMap();
+					this.LoadTable9Set2();
 					return;
 				}
 				break;
 			case 10:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.PopulateStringTable();
+					this.LoadTable10Set1();
 				}
-				if (b == (int)EmbeddedData.ReadInt32(3424))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3424))
 				{
-					this.InitializeLookup();
+					this.LoadTable10Set2();
 					return;
 				}
 				break;
 			case 11:
-				if (b == 0)
+				if (tableSet == 0)
 				{
-					this.InitializeValues7();
+					this.LoadTable11Set1();
 				}
 				// Unlike the other cases, this one falls through to break rather than returning,
 				// with the same outcome.
-				if (b == (int)EmbeddedData.ReadInt32(3428))
+				if (tableSet == (int)EmbeddedData.ReadInt32(3428))
 				{
-					this.PopulateValues();
+					this.LoadTable11Set2();
 				}
 				break;
 			}

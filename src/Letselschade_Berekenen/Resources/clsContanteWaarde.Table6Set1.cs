@@ -12,7 +12,7 @@ namespace Letselschade_Berekenen.Resources
         /// unused offset is 9648. Adding a pair means appending a line with both offsets raised by
         /// 8. Changing the embedded data layout means shifting every offset here to match.
         /// </summary>
-        private void InitializeValues3()
+        private void LoadTable6Set1()
         {
             // C# evaluates the indexer argument before the right-hand side, so on each line the
             // key is read before the value. This only matters if ReadInt32 depends on read order.

@@ -4,7 +4,7 @@ namespace Letselschade_Berekenen.Resources
 {
     public partial class clsContanteWaarde
     {
-        private void PopulateConstantTable()
+        private void LoadTable1Set2()
         {
             // Reads 111 eight-byte records: (15896 - 15016) / 8 + 1.
             for (int offset = 15016; offset <= 15896; offset += 8)

@@ -4,7 +4,7 @@ namespace Letselschade_Berekenen.Resources
 {
 	public partial class clsContanteWaarde
 	{
-		private void InitializeEntries()
+		private void LoadTable5Set2()
 		{
 			for (int offset = 18568; offset <= 19448; offset += 8)
 			{

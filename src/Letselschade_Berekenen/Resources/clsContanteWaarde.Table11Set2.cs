@@ -4,7 +4,7 @@ namespace Letselschade_Berekenen.Resources
 {
     public partial class clsContanteWaarde
     {
-        private void PopulateValues()
+        private void LoadTable11Set2()
         {
             // Each 8-byte record is a key then a value; 111 records, later duplicate keys
             // overwrite.

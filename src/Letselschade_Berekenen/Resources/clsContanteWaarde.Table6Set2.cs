@@ -35,7 +35,7 @@ namespace Letselschade_Berekenen.Resources
         /// taking eight bytes, starting at offset 19456. The block ends at 19456 + 111 * 8 = 20344,
         /// so the last value read sits at 20340.
         /// </summary>
-        private void PopulateTable()
+        private void LoadTable6Set2()
         {
             // Each pair stores the key at an offset that is a multiple of eight from the block
             // start, and its value four bytes later. Here the key is at 19456 and the value at

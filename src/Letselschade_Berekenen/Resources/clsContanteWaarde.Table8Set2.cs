@@ -7,7 +7,7 @@ namespace Letselschade_Berekenen.Resources
         /// <summary>
         /// Fills PriceIndex from fixed pairs of Int32 key and value in EmbeddedData.
         /// </summary>
-        private void PopulateConstants2()
+        private void LoadTable8Set2()
         {
             // Offsets 21280 through 22160 in steps of 8 read 111 pairs; duplicate keys overwrite
             // earlier values.

@@ -4,7 +4,7 @@ namespace Letselschade_Berekenen.Resources
 {
     public partial class clsContanteWaarde
     {
-        private void InitializeTable() {
+        private void LoadTable0Set2() {
             // Reads 111 records of 8 bytes each; 15008 is the last record's start, inclusive.
             for (int offset = 14128; offset <= 15008; offset += 8)
             {

@@ -10,7 +10,7 @@ namespace Letselschade_Berekenen.Resources
         /// <summary>
         /// Vult de prijsindex met de sleutel/waarde-paren uit de ingebedde gegevens.
         /// </summary>
-        private void PopulateTable2()
+        private void LoadTable2Set1()
         {
             // Reads 111 eight-byte records, from 5208 through 6088 inclusive; the end bound
             // includes the last record's start.

@@ -11,7 +11,7 @@ namespace Letselschade_Berekenen.Resources
         /// 4 bytes later. The first pair starts at 7872 and the last at 8752, so the block covers
         /// offsets 7872 to 8759. ((8752 - 7872) / 8 + 1 = 111 pairs.)
         /// </summary>
-        private void InitializeMappings() {
+        private void LoadTable5Set1() {
             // Each line reads the key at offset N and its value at N + 4. C# evaluates the indexer
             // argument before the right-hand side, so the key is always read first. Nothing here
             // depends on that order, because each read takes an absolute offset.
