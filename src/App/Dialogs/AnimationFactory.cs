@@ -32,7 +32,7 @@ namespace App.Dialogs
                 // Pages on one side pivot on the right edge, and the others on the pivot value
                 // read below.
                 if (position < EmbeddedData.ReadSingle(30764))
-                    view.PivotX = (float)view.Width;
+                    view.PivotX = view.Width;
                 else
                     view.PivotX = EmbeddedData.ReadSingle(30768);
                 // Rotation is proportional to position, so the current page at position zero is

@@ -188,7 +188,7 @@ namespace Letselschade_Berekenen.Resources
 			{
 				// The deductible is taken off each year's total, and the result is kept at the
 				// floor value so a large deductible cannot push a year below it.
-				long var_Onderdeel = Math.Max(var_Contant_Periode_A_Jaartotaal[var_Index_x - var_DTVerantwoordingDatum.Year] - var_RentetafelPeriodeA_Bedrag, (long)EmbeddedData.ReadInt32(2720));
+				long var_Onderdeel = Math.Max(var_Contant_Periode_A_Jaartotaal[var_Index_x - var_DTVerantwoordingDatum.Year] - var_RentetafelPeriodeA_Bedrag, EmbeddedData.ReadInt32(2720));
 				long var_Onderdeel2 = CalculateTieredAmount(var_Onderdeel);
 				long var_bTermijnbedrag = var_Onderdeel2;
 				var_ContanteWaarde_T_Var_Rentetafel[var_Index_x - var_DTVerantwoordingDatum.Year] = CalculateProportionalAmount(var_bTermijnbedrag);
@@ -256,7 +256,7 @@ namespace Letselschade_Berekenen.Resources
 					// PriceIndex is indexed by age plus year offset, so the victim's age at the
 					// calculation date plus the longest period must stay within the table, or this
 					// throws IndexOutOfRangeException.
-					var_VaktorIndexFactor[var_VaktorIndex_x] *= (float)PriceIndex[var_Leeftijd + var_VaktorIndex_x] / (float)PriceIndex[var_Leeftijd];
+					var_VaktorIndexFactor[var_VaktorIndex_x] *= (float)PriceIndex[var_Leeftijd + var_VaktorIndex_x] / PriceIndex[var_Leeftijd];
 				}
 				if (var_VaktorIndex_x < (int)var_AantalTafeldagenTot + EmbeddedData.ReadInt32(2808))
 				{
@@ -311,7 +311,7 @@ namespace Letselschade_Berekenen.Resources
 			var_f_GetOpslagfactor = (float)Math.Pow(EmbeddedData.ReadSingle(2852) + var_aObjDossier.Metrics.Rate / EmbeddedData.ReadSingle(2856), var_AantalTijdvakken) / (float)Math.Pow(EmbeddedData.ReadSingle(2860) + var_aObjDossier.Metrics.Percentage / EmbeddedData.ReadSingle(2864), var_AantalTijdvakken);
 			if (var_aMaandennaJaar)
 			{
-				var_f_GetOpslagfactor *= (float)PriceIndex[var_DTTafelDatum + var_AantalTijdvakken] / (float)PriceIndex[var_DTTafelDatum];
+				var_f_GetOpslagfactor *= (float)PriceIndex[var_DTTafelDatum + var_AantalTijdvakken] / PriceIndex[var_DTTafelDatum];
 			}
 			return var_f_GetOpslagfactor;
 		}

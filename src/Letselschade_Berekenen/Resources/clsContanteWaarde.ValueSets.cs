@@ -12,7 +12,7 @@ namespace Letselschade_Berekenen.Resources
 		private long CalculateTieredAmount(long a)
 		{
 			// Start value used when none of the band conditions below match.
-			long num = (long)EmbeddedData.ReadInt32(2964);
+			long num = EmbeddedData.ReadInt32(2964);
 			if (a < this.Scratch.FirstTierLimit)
 			{
 				// Convert.ToInt32 rounds the float product to the nearest integer, with ties going
@@ -39,7 +39,7 @@ namespace Letselschade_Berekenen.Resources
 			}
 			// The result is never below the amount read from EmbeddedData here, so a zero or
 			// negative input still yields at least that amount.
-			return Math.Max(num, (long)EmbeddedData.ReadInt32(3008));
+			return Math.Max(num, EmbeddedData.ReadInt32(3008));
 		}
 		/// <summary>
 		/// Returns a fixed amount at or below a stored threshold, and otherwise a share of a based
@@ -47,8 +47,8 @@ namespace Letselschade_Berekenen.Resources
 		/// </summary>
 		private long CalculateProportionalAmount(long a)
 		{
-			long num = (long)EmbeddedData.ReadInt32(3012);
-			if (a <= (long)EmbeddedData.ReadInt32(3016))
+			long num = EmbeddedData.ReadInt32(3012);
+			if (a <= EmbeddedData.ReadInt32(3016))
 			{
 				return num;
 			}
@@ -187,7 +187,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable0Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3384))
+				if (tableSet == EmbeddedData.ReadInt32(3384))
 				{
 					this.LoadTable0Set2();
 					return;
@@ -198,7 +198,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable1Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3388))
+				if (tableSet == EmbeddedData.ReadInt32(3388))
 				{
 					this.LoadTable1Set2();
 					return;
@@ -209,7 +209,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable2Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3392))
+				if (tableSet == EmbeddedData.ReadInt32(3392))
 				{
 					this.LoadTable2Set2();
 					return;
@@ -220,7 +220,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable3Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3396))
+				if (tableSet == EmbeddedData.ReadInt32(3396))
 				{
 					this.LoadTable3Set2();
 					return;
@@ -231,7 +231,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable4Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3400))
+				if (tableSet == EmbeddedData.ReadInt32(3400))
 				{
 					this.LoadTable4Set2();
 					return;
@@ -242,7 +242,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable5Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3404))
+				if (tableSet == EmbeddedData.ReadInt32(3404))
 				{
 					this.LoadTable5Set2();
 					return;
@@ -253,7 +253,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable6Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3408))
+				if (tableSet == EmbeddedData.ReadInt32(3408))
 				{
 					this.LoadTable6Set2();
 					return;
@@ -264,7 +264,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable7Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3412))
+				if (tableSet == EmbeddedData.ReadInt32(3412))
 				{
 					this.LoadTable7Set2();
 					return;
@@ -275,7 +275,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable8Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3416))
+				if (tableSet == EmbeddedData.ReadInt32(3416))
 				{
 					this.LoadTable8Set2();
 					return;
@@ -286,7 +286,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable9Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3420))
+				if (tableSet == EmbeddedData.ReadInt32(3420))
 				{
 					this.LoadTable9Set2();
 					return;
@@ -297,7 +297,7 @@ namespace Letselschade_Berekenen.Resources
 				{
 					this.LoadTable10Set1();
 				}
-				if (tableSet == (int)EmbeddedData.ReadInt32(3424))
+				if (tableSet == EmbeddedData.ReadInt32(3424))
 				{
 					this.LoadTable10Set2();
 					return;
@@ -310,7 +310,7 @@ namespace Letselschade_Berekenen.Resources
 				}
 				// Unlike the other cases, this one falls through to break rather than returning,
 				// with the same outcome.
-				if (tableSet == (int)EmbeddedData.ReadInt32(3428))
+				if (tableSet == EmbeddedData.ReadInt32(3428))
 				{
 					this.LoadTable11Set2();
 				}
