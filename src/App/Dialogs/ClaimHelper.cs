@@ -473,11 +473,11 @@ namespace App.Dialogs
 			return list;
 		}
 
-		internal static string GetDamageTypeName(
+		internal static string GetTableName(
 			int index)
 		{
 			string name;
-			if (CurrentSettings.Header.Language == EmbeddedData.ReadInt32(29612)) {    
+			if (CurrentSettings.Header.Salutation == EmbeddedData.ReadInt32(29612)) {    
 				switch (index) {
 					case 0:
 						name = StringResources.GetString(6530);
@@ -584,7 +584,7 @@ namespace App.Dialogs
 			return name;
 		}   
 
-		internal static int ParseCode(
+		internal static int ParseTable(
 			string code)
 		{
 			int value;
@@ -630,11 +630,11 @@ namespace App.Dialogs
 			return value;
 		} 
 
-		internal static List<string> GetMonthNames(
-			string language) {
+		internal static List<string> GetTableNames(
+			string salutation) {
 
 			List<string> list = new List<string>();
-			if (language == StringResources.GetString(6502)) {
+			if (salutation == StringResources.GetString(6502)) {
 				list.Add(StringResources.GetString(6530));
 
 				list.Add(StringResources.GetString(6557));
@@ -689,12 +689,12 @@ namespace App.Dialogs
 			return list;
 		}  
 
-		internal static string GetMonthName(
+		internal static string GetTableName(
 			int index,
-			string language) {
+			string salutation) {
 
 			string name;
-			if (language == StringResources.GetString(6502)) {
+			if (salutation == StringResources.GetString(6502)) {
 				switch (index) {
 					case 0:
 						name = StringResources.GetString(6530);
@@ -891,11 +891,11 @@ namespace App.Dialogs
 
 			CurrentSettings.Header.Category = CategoryToInt(headerView.FindViewById<TextView>(EmbeddedData.ReadInt32(29900)).Text);
 
-			CurrentSettings.Header.Language = LabelToInt(headerView.FindViewById<TextView>(EmbeddedData.ReadInt32(29904)).Text);
+			CurrentSettings.Header.Salutation = LabelToInt(headerView.FindViewById<TextView>(EmbeddedData.ReadInt32(29904)).Text);
 
-			CurrentSettings.Header.Reference = metricsView.FindViewById<TextView>(EmbeddedData.ReadInt32(29908)).Text;
+			CurrentSettings.Header.StartDate = metricsView.FindViewById<TextView>(EmbeddedData.ReadInt32(29908)).Text;
 
-			CurrentSettings.Metrics.Occupation = metricsView.FindViewById<TextView>(EmbeddedData.ReadInt32(29912)).Text;
+			CurrentSettings.Metrics.CalculationDate = metricsView.FindViewById<TextView>(EmbeddedData.ReadInt32(29912)).Text;
 
 			CurrentSettings.Metrics.Gender = GenderToInt(metricsView.FindViewById<TextView>(EmbeddedData.ReadInt32(29916)).Text);
 
@@ -907,7 +907,7 @@ namespace App.Dialogs
 
 			CurrentSettings.Metrics.Option = GenderToInt(metricsView.FindViewById<TextView>(EmbeddedData.ReadInt32(29940)).Text); 
 
-			CurrentSettings.Metrics.Code = ParseCode(
+			CurrentSettings.Metrics.Table = ParseTable(
 				metricsView.FindViewById<TextView>(EmbeddedData.ReadInt32(29944)).Text); 
 
 
@@ -1102,7 +1102,7 @@ namespace App.Dialogs
 
 			node = document.SelectSingleNode(StringResources.GetString(7562));
 
-			settings.Header.Reference = node.InnerXml; 
+			settings.Header.StartDate = node.InnerXml; 
 
 			node = document.SelectSingleNode(StringResources.GetString(7623));
 
@@ -1114,7 +1114,7 @@ namespace App.Dialogs
 
 			node = document.SelectSingleNode(StringResources.GetString(7757));
 
-			settings.Header.Language = Convert.ToInt32(node.InnerXml);
+			settings.Header.Salutation = Convert.ToInt32(node.InnerXml);
 
 			node = document.SelectSingleNode(StringResources.GetString(7836));
 
@@ -1122,7 +1122,7 @@ namespace App.Dialogs
 
 			node = document.SelectSingleNode(StringResources.GetString(7935));
 
-			settings.Metrics.Occupation = node.InnerXml; 
+			settings.Metrics.CalculationDate = node.InnerXml; 
 
 			node = document.SelectSingleNode(StringResources.GetString(8026));
 
@@ -1144,7 +1144,7 @@ namespace App.Dialogs
 
 			node = document.SelectSingleNode(StringResources.GetString(8414));
 
-			settings.Metrics.Code = Convert.ToInt32(node.InnerXml);
+			settings.Metrics.Table = Convert.ToInt32(node.InnerXml);
 
 			node = document.SelectSingleNode(StringResources.GetString(8503));
 
@@ -1249,7 +1249,7 @@ namespace App.Dialogs
 			writer.WriteElementString(StringResources.GetString(8966),
 				CurrentSettings.Header.Infix);
 			writer.WriteElementString(StringResources.GetString(8995), 
-				CurrentSettings.Header.Reference);
+				CurrentSettings.Header.StartDate);
 			writer.WriteElementString(StringResources.GetString(9022),
 				CurrentSettings.Header.Remarks);
 			writer.WriteEndElement();
@@ -1258,14 +1258,14 @@ namespace App.Dialogs
 			writer.WriteElementString(StringResources.GetString(9070),
 				CurrentSettings.Header.BirthDate);
 			writer.WriteElementString(StringResources.GetString(9097),
-				CurrentSettings.Header.Language.ToString());
+				CurrentSettings.Header.Salutation.ToString());
 			writer.WriteElementString(StringResources.GetString(9120),
 				CurrentSettings.Header.Category.ToString());
 			writer.WriteEndElement();
 
 			writer.WriteStartElement(StringResources.GetString(9163));
 			writer.WriteElementString(StringResources.GetString(9192),
-				CurrentSettings.Metrics.Occupation);
+				CurrentSettings.Metrics.CalculationDate);
 			writer.WriteElementString(StringResources.GetString(9229), 
 				FormatFloat(CurrentSettings.Metrics.Percentage,
 				EmbeddedData.ReadInt32(30368) != 0));
@@ -1277,7 +1277,7 @@ namespace App.Dialogs
 			writer.WriteElementString(StringResources.GetString(9350),
 				CurrentSettings.Metrics.Option.ToString());
 			writer.WriteElementString(StringResources.GetString(9401),
-				CurrentSettings.Metrics.Code.ToString());
+				CurrentSettings.Metrics.Table.ToString());
 			writer.WriteElementString(StringResources.GetString(9436),
 				CurrentSettings.Metrics.Level.ToString());
 			writer.WriteElementString(StringResources.GetString(9459),
@@ -1798,7 +1798,7 @@ namespace App.Dialogs
 			summary += document.Header.LastName;
 
 			if (withPrefix) {
-				if (document.Header.Language == 0) {
+				if (document.Header.Salutation == 0) {
 					summary = 
 					StringResources.GetString(17127) + 
 					summary;

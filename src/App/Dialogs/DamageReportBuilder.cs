@@ -233,13 +233,13 @@ namespace App.Dialogs
             PdfGridRow referenceRow = statusGrid.Rows.Add();
             referenceRow.Cells[0].Value = StringResources.GetString(5009);
             referenceRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            referenceRow.Cells[1].Value = ClaimHelper.CurrentSettings.Header.Reference;
+            referenceRow.Cells[1].Value = ClaimHelper.CurrentSettings.Header.StartDate;
             referenceRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
             PdfGridRow dateRow = statusGrid.Rows.Add();
             dateRow.Cells[0].Value = StringResources.GetString(5034);
             dateRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            dateRow.Cells[1].Value = ClaimHelper.CurrentSettings.Metrics.Occupation;
+            dateRow.Cells[1].Value = ClaimHelper.CurrentSettings.Metrics.CalculationDate;
             dateRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
             PdfGridLayoutResult statusResult = statusGrid.Draw(Currentpage, new Syncfusion.Drawing.PointF(EmbeddedData.ReadSingle(25740), claimantResult.Bounds.Bottom + EmbeddedData.ReadSingle(25744)));
@@ -339,11 +339,11 @@ namespace App.Dialogs
 
             if (disc == StringResources.GetString(5117))
             {
-                PdfGridRow damageTypeRow = incomeGrid.Rows.Add();
-                damageTypeRow.Cells[0].Value = StringResources.GetString(5295);
-                damageTypeRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-                damageTypeRow.Cells[1].Value = ClaimHelper.GetDamageTypeName(ClaimHelper.CurrentSettings.Metrics.Code);
-                damageTypeRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
+                PdfGridRow tableRow = incomeGrid.Rows.Add();
+                tableRow.Cells[0].Value = StringResources.GetString(5295);
+                tableRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
+                tableRow.Cells[1].Value = ClaimHelper.GetTableName(ClaimHelper.CurrentSettings.Metrics.Table);
+                tableRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
             }
 
             PdfGridLayoutResult incomeResult = incomeGrid.Draw(Currentpage, new Syncfusion.Drawing.PointF(EmbeddedData.ReadSingle(26016), rateResult.Bounds.Bottom + EmbeddedData.ReadSingle(26020)));
@@ -668,9 +668,9 @@ namespace App.Dialogs
 
             PdfGridRow yearRow = yearGrid.Rows.Add();
 
-            // ParseDate must be able to read Occupation as entered; the year picks which note is
+            // ParseDate must be able to read CalculationDate as entered; the year picks which note is
             // printed under the table.
-            int year = ClaimHelper.ParseDate(ClaimHelper.CurrentSettings.Metrics.Occupation).Year;
+            int year = ClaimHelper.ParseDate(ClaimHelper.CurrentSettings.Metrics.CalculationDate).Year;
             // The case number comes from that year minus one stored value, while the
             // cut-off test uses another. Cases 0 to 3 each get their own text and later years
             // share the default text.

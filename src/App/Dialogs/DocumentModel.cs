@@ -97,21 +97,21 @@ namespace App.Dialogs {
 		}
 
 		/// <summary>
-		/// Claim header; Language and Category are kept as separate integers.
+		/// Claim header; Salutation and Category are kept as separate integers.
 		/// </summary>
 		internal class HeaderInfo {
 			private string infix;
 			private string initials;
 			private string birthDate;
-			private string reference;
+			private string startDate;
 			private string remarks;
 			private string lastName;
 			private int category;
-			private int language;
+			private int salutation;
 
-			internal int Language {
-				get { return language; }
-				set { language = value; }
+			internal int Salutation {
+				get { return salutation; }
+				set { salutation = value; }
 			}
 
 			internal int Category {
@@ -139,9 +139,9 @@ namespace App.Dialogs {
 				set { birthDate = value; }
 			}
 
-			internal string Reference {
-				get { return reference; }
-				set { reference = value; }
+			internal string StartDate {
+				get { return startDate; }
+				set { startDate = value; }
 			}
 
 			internal string Remarks {
@@ -151,21 +151,21 @@ namespace App.Dialogs {
 		}
 
 		/// <summary>
-		/// Percentage and Rate are floats, while Gender, Option, Code and Level are whole integers.
+		/// Percentage and Rate are floats, while Gender, Option, Table and Level are whole integers.
 		/// </summary>
 		internal class MetricsInfo {
-			private string occupation;
+			private string calculationDate;
 			private float percentage;
 			private float rate;
 			private int gender;
 			private int option;
-			private int code;
+			private int table;
 			private int level;
 			private long income;
 
-			internal string Occupation {
-				get { return occupation; }
-				set { occupation = value; }
+			internal string CalculationDate {
+				get { return calculationDate; }
+				set { calculationDate = value; }
 			}
 
 			internal float Percentage {
@@ -188,9 +188,9 @@ namespace App.Dialogs {
 				set { option = value; }
 			}
 
-			internal int Code {
-				get { return code; }
-				set { code = value; }
+			internal int Table {
+				get { return table; }
+				set { table = value; }
 			}
 
 			internal int Level {

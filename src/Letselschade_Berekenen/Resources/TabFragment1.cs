@@ -98,7 +98,7 @@ namespace Letselschade_Berekenen.Resources
             m_TxVwExeInpT.Text = ClaimHelper.CurrentSettings.Header.Infix;
             m_TxVwExeInsT.Text = ClaimHelper.CurrentSettings.Header.Initials;
             m_TxVwExeStT.Text = ClaimHelper.CurrentSettings.Header.BirthDate;
-            m_TxVwExeTilT.Text = ClaimHelper.IntToLabel(ClaimHelper.CurrentSettings.Header.Language);
+            m_TxVwExeTilT.Text = ClaimHelper.IntToLabel(ClaimHelper.CurrentSettings.Header.Salutation);
             m_TxVwExeCatT.Text = ClaimHelper.IntToCategory(ClaimHelper.CurrentSettings.Header.Category);
             return view;
         }

@@ -95,9 +95,9 @@ namespace Letselschade_Berekenen.Resources
             yellow_color = ClaimHelper.GetColor(Context, EmbeddedData.ReadInt32(31268));
 
             //set form fields
-            begindatum_berekening.Text = ClaimHelper.CurrentSettings.Header.Reference;
+            begindatum_berekening.Text = ClaimHelper.CurrentSettings.Header.StartDate;
             // Start date comes from Header while every other value comes from Metrics.
-            einddatum_berekening.Text = ClaimHelper.CurrentSettings.Metrics.Occupation;
+            einddatum_berekening.Text = ClaimHelper.CurrentSettings.Metrics.CalculationDate;
             geslacht.Text = ClaimHelper.IntToGender(ClaimHelper.CurrentSettings.Metrics.Gender);
             bedrag.Text = ClaimHelper.FormatCurrency(ClaimHelper.CurrentSettings.Metrics.Income, EmbeddedData.ReadInt32(31272), EmbeddedData.ReadInt32(31276) != 0, EmbeddedData.ReadInt32(31280) != 0, EmbeddedData.ReadInt32(31284) != 0);
             // The percentage texts carry a suffix. ParseFloat is later handed these same texts, so
@@ -105,7 +105,7 @@ namespace Letselschade_Berekenen.Resources
             percentage.Text = ClaimHelper.CurrentSettings.Metrics.Percentage.ToString() + StringResources.GetString(5210);
             percentage_pro.Text = ClaimHelper.CurrentSettings.Metrics.Rate.ToString() + StringResources.GetString(5210);
             geslacht2.Text = ClaimHelper.IntToGender(ClaimHelper.CurrentSettings.Metrics.Option);
-            tabel.Text = ClaimHelper.GetDamageTypeName(ClaimHelper.CurrentSettings.Metrics.Code);
+            tabel.Text = ClaimHelper.GetTableName(ClaimHelper.CurrentSettings.Metrics.Table);
 
             // Applies backgrounds and visibility once the texts are filled in, because visibility
             // depends on the gender texts set just above.
@@ -202,8 +202,8 @@ namespace Letselschade_Berekenen.Resources
             // The field is static, so every instance of this fragment shares the last value set
             // here.
             sterftetabel = TabFragment1.FindViewById<TextView>(EmbeddedData.ReadInt32(31448)).Text;
-            int code = ClaimHelper.ParseCode(TabFragment2.FindViewById<TextView>(EmbeddedData.ReadInt32(31452)).Text);
-            TabFragment2.FindViewById<TextView>(EmbeddedData.ReadInt32(31456)).Text = ClaimHelper.GetMonthName(code, sterftetabel);
+            int code = ClaimHelper.ParseTable(TabFragment2.FindViewById<TextView>(EmbeddedData.ReadInt32(31452)).Text);
+            TabFragment2.FindViewById<TextView>(EmbeddedData.ReadInt32(31456)).Text = ClaimHelper.GetTableName(code, sterftetabel);
         }
 
         private void ListDialogClosedHandler(object sender, ListDialogFragment.ListDialogResult e)
@@ -222,7 +222,7 @@ namespace Letselschade_Berekenen.Resources
             {
                 // e.ReturnValue is the chosen list index, turned back into a name from the same
                 // table list the dialog was built from.
-                tabel.Text = ClaimHelper.GetMonthName(e.ReturnValue, sterftetabel);
+                tabel.Text = ClaimHelper.GetTableName(e.ReturnValue, sterftetabel);
             }
             SetVisibleState();
         }
@@ -497,7 +497,7 @@ namespace Letselschade_Berekenen.Resources
             ListDialogFragment ldf;
             // The list is built from the static mortality table. The current selection is the code
             // parsed from the displayed table text.
-            ldf = new ListDialogFragment(ClaimHelper.GetMonthNames(sterftetabel), ClaimHelper.ParseCode(tabel.Text), EmbeddedData.ReadInt32(31776));
+            ldf = new ListDialogFragment(ClaimHelper.GetTableNames(sterftetabel), ClaimHelper.ParseTable(tabel.Text), EmbeddedData.ReadInt32(31776));
             ldf.dialogButtonPressed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogClosedHandler);
             ldf.dialogDismissed += new EventHandler<ListDialogFragment.ListDialogResult>(ListDialogCancelHandler);
             ldf.Show(base.FragmentManager, StringResources.GetString(17215));

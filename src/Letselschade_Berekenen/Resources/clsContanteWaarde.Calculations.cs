@@ -40,11 +40,11 @@ namespace Letselschade_Berekenen.Resources
 		{
 			// Both dates are read from their trailing characters, so the date strings must have a
 			// fixed-width year at the end; a shorter string makes Substring throw.
-			return Convert.ToInt32(var_aObjDossier.Header.Reference.Substring(var_aObjDossier.Header.Reference.Length - EmbeddedData.ReadInt32(2520))) - Convert.ToInt32(var_aObjDossier.Header.BirthDate.Substring(var_aObjDossier.Header.BirthDate.Length - EmbeddedData.ReadInt32(2524)));
+			return Convert.ToInt32(var_aObjDossier.Header.StartDate.Substring(var_aObjDossier.Header.StartDate.Length - EmbeddedData.ReadInt32(2520))) - Convert.ToInt32(var_aObjDossier.Header.BirthDate.Substring(var_aObjDossier.Header.BirthDate.Length - EmbeddedData.ReadInt32(2524)));
 		}
 		private int GetInclusiveYearCount(DocumentModel.Document var_aObjDossier)
 		{
-			return Convert.ToInt32(var_aObjDossier.Metrics.Occupation.Substring(var_aObjDossier.Metrics.Occupation.Length - EmbeddedData.ReadInt32(2528))) - Convert.ToInt32(var_aObjDossier.Header.BirthDate.Substring(var_aObjDossier.Header.BirthDate.Length - EmbeddedData.ReadInt32(2532))) + EmbeddedData.ReadInt32(2536);
+			return Convert.ToInt32(var_aObjDossier.Metrics.CalculationDate.Substring(var_aObjDossier.Metrics.CalculationDate.Length - EmbeddedData.ReadInt32(2528))) - Convert.ToInt32(var_aObjDossier.Header.BirthDate.Substring(var_aObjDossier.Header.BirthDate.Length - EmbeddedData.ReadInt32(2532))) + EmbeddedData.ReadInt32(2536);
 		}
 		private float CalculatePartialFactor(string var_aTafelleeftijdTot, string var_aTafelleeftijdVan)
 		{
@@ -73,7 +73,7 @@ namespace Letselschade_Berekenen.Resources
 			DateTime var_DTDatum = default(DateTime);
             float var_Opslagfactor = EmbeddedData.ReadSingle(2600);
 			long var_RentetafelPeriodeA_Bedrag = var_aObjDossier.Metrics.Income;
-			DateTime var_DTVerantwoordingDatum = ClaimHelper.ParseDate(var_aObjDossier.Metrics.Occupation);
+			DateTime var_DTVerantwoordingDatum = ClaimHelper.ParseDate(var_aObjDossier.Metrics.CalculationDate);
 			DateTime var_EindDatum = GetLatestEntryDate(var_aObjDossier);
 			DateTime var_DatumXlus = default(DateTime);
 			bool var_bMaandenvaktor = EmbeddedData.ReadInt32(2604) != 0;
@@ -93,7 +93,7 @@ namespace Letselschade_Berekenen.Resources
 			{
                 foreach (DocumentModel.PageRecord var_aObjOpslagfactoren in var_aObjDossier.Pages)
 				{
-					var_DTDatum = ClampDate(var_aObjOpslagfactoren.StartDate, EmbeddedData.ReadInt32(2640) != 0, var_aObjDossier.Header.Reference, var_aObjDossier.Metrics.Occupation);
+					var_DTDatum = ClampDate(var_aObjOpslagfactoren.StartDate, EmbeddedData.ReadInt32(2640) != 0, var_aObjDossier.Header.StartDate, var_aObjDossier.Metrics.CalculationDate);
 					var_bMaandenvaktor = EmbeddedData.ReadInt32(2644) != 0;
 					if (var_DTDatum <= ClaimHelper.BuildDate(var_Index_x, EmbeddedData.ReadInt32(2648), EmbeddedData.ReadInt32(2652)))
 					{
@@ -219,7 +219,7 @@ namespace Letselschade_Berekenen.Resources
 		}
 		private float CalculatePresentValue(DateTime var_aVanDatum, DateTime var_aTotDatum, bool var_aMaandennaJaar, DocumentModel.Document var_aObjDossier, bool var_aTijdvakMetTafelFactor = false, bool var_aIndicatieKind = false)
 		{
-			DateTime var_Berekeningsdatum = ClaimHelper.ParseDate(var_aObjDossier.Metrics.Occupation);
+			DateTime var_Berekeningsdatum = ClaimHelper.ParseDate(var_aObjDossier.Metrics.CalculationDate);
 			float var_dagenTijdvak = EmbeddedData.ReadSingle(2744);
 			float var_dagenVoorVanDatum = EmbeddedData.ReadSingle(2748);
 			float var_AantalTafeldagenTot = EmbeddedData.ReadSingle(2752);
@@ -429,7 +429,7 @@ namespace Letselschade_Berekenen.Resources
 		private DateTime GetLatestEntryDate(DocumentModel.Document var_aObjDossier)
 		{
 			DateTime var_OverlijdenVerzorgingsplichtige = default(DateTime);
-			var_OverlijdenVerzorgingsplichtige = ClaimHelper.ParseDate(var_aObjDossier.Metrics.Occupation);
+			var_OverlijdenVerzorgingsplichtige = ClaimHelper.ParseDate(var_aObjDossier.Metrics.CalculationDate);
 			foreach (DocumentModel.PageRecord var_aObjOpslagfactoren in var_aObjDossier.Pages)
 			{
 				if (ClaimHelper.ParseDate(var_aObjOpslagfactoren.EndDate) > var_OverlijdenVerzorgingsplichtige)

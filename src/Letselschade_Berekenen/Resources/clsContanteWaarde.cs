@@ -55,14 +55,14 @@ namespace Letselschade_Berekenen.Resources
             {
                 tafel = EmbeddedData.ReadInt32(2048) != 0;
 
-                SelectTable(r.Metrics.Code, r.Header.Language);
+                SelectTable(r.Metrics.Table, r.Header.Salutation);
             }
 
             int maxJaar;
 
-            DateTime peildatum = ClaimHelper.ParseDate(r.Metrics.Occupation);
+            DateTime peildatum = ClaimHelper.ParseDate(r.Metrics.CalculationDate);
 
-            DateTime startYear = ClaimHelper.ParseDate(r.Header.Reference);
+            DateTime startYear = ClaimHelper.ParseDate(r.Header.StartDate);
 
             int sP = startYear.Year;
 
@@ -76,7 +76,7 @@ namespace Letselschade_Berekenen.Resources
 
             maxJaar = sP;
 
-            int startJaar = ClaimHelper.ParseDate(r.Header.Reference).Year;
+            int startJaar = ClaimHelper.ParseDate(r.Header.StartDate).Year;
 
             // range is the number of calendar years from the start of the statement to the latest
             // end date of any line, adjusted by the embedded offset. For example, with a start in
@@ -106,7 +106,7 @@ namespace Letselschade_Berekenen.Resources
                     // Each year's total is the sum of every line's share for that calendar year.
                     YearlyTotals[i] +=
                     GetEntryAmount(startJaar + i,
-                                ClaimHelper.ParseDate(r.Header.Reference), cwP);
+                                ClaimHelper.ParseDate(r.Header.StartDate), cwP);
                 }
             }
 
@@ -115,7 +115,7 @@ namespace Letselschade_Berekenen.Resources
             int NextMaxInterpolatieJaar = MaxInterpolatieJaar - InterpolatieJaar + EmbeddedData.ReadInt32(2152);
 
             DiscFactor = EmbeddedData.ReadSingle(2156) -
-                CalculatePartialFactor(StringResources.GetString(1), r.Metrics.Occupation);
+                CalculatePartialFactor(StringResources.GetString(1), r.Metrics.CalculationDate);
 
             for (int i = EmbeddedData.ReadInt32(2160); i < range; i += EmbeddedData.ReadInt32(2228))
             {
@@ -281,10 +281,10 @@ namespace Letselschade_Berekenen.Resources
 
                 int y0A = peildatum.Year;
 
-                // Substring throws when Occupation is shorter than the requested range.
+                // Substring throws when CalculationDate is shorter than the requested range.
                 // When the compared part differs, discounting starts one step later in both the
                 // index and the year.
-                if (r.Metrics.Occupation
+                if (r.Metrics.CalculationDate
                     .Substring(EmbeddedData.ReadInt32(2336), EmbeddedData.ReadInt32(2340)) != StringResources.GetString(22))
                 {
                     NextMaxInterpolatieJaar += EmbeddedData.ReadInt32(2344);
@@ -311,7 +311,7 @@ namespace Letselschade_Berekenen.Resources
             foreach (DocumentModel.PageRecord cwP in r.Pages)
             {
                 y = ClampDate(cwP.StartDate, EmbeddedData.ReadInt32(2380) != 0,
-                    r.Header.Reference, r.Metrics.Occupation);
+                    r.Header.StartDate, r.Metrics.CalculationDate);
 
                 diskonteringsvoet1 =
                 CalculateYearFraction(y, ClaimHelper.ParseDate(cwP.EndDate), peildatum);
