@@ -37,8 +37,8 @@ namespace App.Dialogs
 
 		internal static ClaimHelper.RunMode Mode;
 
-		internal static int PageSize; 
-		internal static int RetryCount; 
+		internal static int ScreenHeightDp; 
+		internal static int ScreenWidthDp; 
 		internal static bool IsFirstRun;
 
 		internal static string DataFolder;
@@ -48,7 +48,7 @@ namespace App.Dialogs
 
 		internal static DocumentModel.Document CurrentSettings = new DocumentModel.Document();
 
-		internal static int DefaultLimit = EmbeddedData.ReadInt32(30692); 
+		internal static int SelectedAction = EmbeddedData.ReadInt32(30692); 
 
 		internal static string EncryptTripleDes(
 			string text)

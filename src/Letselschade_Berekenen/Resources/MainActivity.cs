@@ -115,10 +115,10 @@ namespace Letselschade_Berekenen.Resources
 
             SetSupportActionBar(toolbar); // toolbar to support actionbar
 
-            // PageSize and RetryCount receive the screen height and width in dp, e.g. 1920 px at
-            // density 3 gives 640.
-            ClaimHelper.PageSize = (int)(vp.Context.Resources.DisplayMetrics.HeightPixels / vp.Context.Resources.DisplayMetrics.Density);
-            ClaimHelper.RetryCount = (int)(vp.Context.Resources.DisplayMetrics.WidthPixels / vp.Context.Resources.DisplayMetrics.Density);
+            // ScreenHeightDp and ScreenWidthDp receive the screen height and width in dp, e.g.
+            // 1920 px at density 3 gives 640.
+            ClaimHelper.ScreenHeightDp = (int)(vp.Context.Resources.DisplayMetrics.HeightPixels / vp.Context.Resources.DisplayMetrics.Density);
+            ClaimHelper.ScreenWidthDp = (int)(vp.Context.Resources.DisplayMetrics.WidthPixels / vp.Context.Resources.DisplayMetrics.Density);
 
             if (!ClaimHelper.IsFirstRun)
             {
@@ -157,9 +157,9 @@ namespace Letselschade_Berekenen.Resources
             }
             else
             {
-                // DefaultLimit is set before the dialog so OnRequestPermissionsResult can tell
+                // SelectedAction is set before the dialog so OnRequestPermissionsResult can tell
                 // this startup request apart from a report request.
-                ClaimHelper.DefaultLimit = EmbeddedData.ReadInt32(24960);
+                ClaimHelper.SelectedAction = EmbeddedData.ReadInt32(24960);
                 ClaimHelper.ShowMessageWithOptions(this, vp,
                         "Excel file should be accessible (READ/WRITE storage permission allowed) for this app to work properly.",
                         "Need Storage Permission",
@@ -314,11 +314,11 @@ namespace Letselschade_Berekenen.Resources
             // check, where no save happens.
             if (showBusy)
                 await Task.Run(() => SaveAllSavablePageContents());
-            else if (ClaimHelper.DefaultLimit != EmbeddedData.ReadInt32(36250))
+            else if (ClaimHelper.SelectedAction != EmbeddedData.ReadInt32(36250))
                 await Task.Delay(EmbeddedData.ReadInt32(36254));
 
-            // The report is built only for the DefaultLimit value chosen in the popup menu.
-            if (ClaimHelper.DefaultLimit == EmbeddedData.ReadInt32(36266))
+            // The report is built only for the SelectedAction value chosen in the popup menu.
+            if (ClaimHelper.SelectedAction == EmbeddedData.ReadInt32(36266))
                 await Task.Run(() => DamageReportBuilder.GenerateReport(vp));
 
             // After the awaits, code resumes on the UI thread, so the layout and visibility can be
@@ -333,13 +333,13 @@ namespace Letselschade_Berekenen.Resources
                 fab.StartAnimation(Android.Views.Animations.AnimationUtils.LoadAnimation(this, Resource.Animation.hyperspace_in));
             }
 
-            // DefaultLimit is then changed to another value, so the next run does not build the
+            // SelectedAction is then changed to another value, so the next run does not build the
             // report again.
-            if (ClaimHelper.DefaultLimit == EmbeddedData.ReadInt32(36298))
+            if (ClaimHelper.SelectedAction == EmbeddedData.ReadInt32(36298))
             {
                 fab3.Visibility = ViewStates.Visible;
                 fab3.StartAnimation(Android.Views.Animations.AnimationUtils.LoadAnimation(this, Resource.Animation.hyperspace_in));
-                ClaimHelper.DefaultLimit = EmbeddedData.ReadInt32(36310);
+                ClaimHelper.SelectedAction = EmbeddedData.ReadInt32(36310);
             }
         }
 
@@ -380,11 +380,11 @@ namespace Letselschade_Berekenen.Resources
             // finish.
             Xamarin.Essentials.Platform.OnRequestPermissionsResult(requestCode, permissions, grantResults);
 
-            // Request code 0 is shared by the startup prompt and the report prompt; DefaultLimit
+            // Request code 0 is shared by the startup prompt and the report prompt; SelectedAction
             // tells them apart.
             if (requestCode == 0)
             {
-                if (ClaimHelper.DefaultLimit == EmbeddedData.ReadInt32(25124))
+                if (ClaimHelper.SelectedAction == EmbeddedData.ReadInt32(25124))
                 {
                     if (grantResults.Length == 1 && grantResults[0] == Permission.Granted)
                     {
@@ -412,7 +412,7 @@ namespace Letselschade_Berekenen.Resources
         }
 
         /// <summary>
-        /// fab opens the popup whose choice is kept in DefaultLimit.
+        /// fab opens the popup whose choice is kept in SelectedAction.
         /// </summary>
         private void fab_Click(object sender, EventArgs e)
         {
@@ -425,12 +425,12 @@ namespace Letselschade_Berekenen.Resources
 
         private void Popup_MenuItemClick(object sender, Android.Widget.PopupMenu.MenuItemClickEventArgs e)
         {
-            // The chosen menu item id is stored in DefaultLimit, which ShowBusyIndicator and
+            // The chosen menu item id is stored in SelectedAction, which ShowBusyIndicator and
             // OnRequestPermissionsResult later read.
-            ClaimHelper.DefaultLimit = e.Item.ItemId;
+            ClaimHelper.SelectedAction = e.Item.ItemId;
             fab3.Visibility = ViewStates.Invisible;
 
-            int selectedItem = ClaimHelper.DefaultLimit;
+            int selectedItem = ClaimHelper.SelectedAction;
             if (selectedItem == EmbeddedData.ReadInt32(25160))
             {
                 TabFragment4.SetLayout(vp.GetChildAt(3));

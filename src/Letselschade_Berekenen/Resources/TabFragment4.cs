@@ -62,9 +62,9 @@ namespace Letselschade_Berekenen.Resources
             layout.RemoveAllViews();
             LinearLayout linearLayoutPortrait = new LinearLayout(v.Context);
             LinearLayout linearLayoutLandscape = new LinearLayout(v.Context);
-            // The branch follows ClaimHelper.DefaultLimit, not newConfig. Any value other than
+            // The branch follows ClaimHelper.SelectedAction, not newConfig. Any value other than
             // Portrait or Landscape leaves the container empty.
-            switch ((Android.Content.Res.Orientation)ClaimHelper.DefaultLimit)
+            switch ((Android.Content.Res.Orientation)ClaimHelper.SelectedAction)
             {
                 case Android.Content.Res.Orientation.Portrait:
                     {
