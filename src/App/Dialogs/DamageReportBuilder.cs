@@ -230,17 +230,17 @@ namespace App.Dialogs
             statusRow.Cells[1].Value = disc;
             statusRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
-            PdfGridRow referenceRow = statusGrid.Rows.Add();
-            referenceRow.Cells[0].Value = StringResources.GetString(5009);
-            referenceRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            referenceRow.Cells[1].Value = ClaimHelper.CurrentSettings.Header.StartDate;
-            referenceRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
+            PdfGridRow startDateRow = statusGrid.Rows.Add();
+            startDateRow.Cells[0].Value = StringResources.GetString(5009);
+            startDateRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
+            startDateRow.Cells[1].Value = ClaimHelper.CurrentSettings.Header.StartDate;
+            startDateRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
-            PdfGridRow dateRow = statusGrid.Rows.Add();
-            dateRow.Cells[0].Value = StringResources.GetString(5034);
-            dateRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
-            dateRow.Cells[1].Value = ClaimHelper.CurrentSettings.Metrics.CalculationDate;
-            dateRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
+            PdfGridRow calculationDateRow = statusGrid.Rows.Add();
+            calculationDateRow.Cells[0].Value = StringResources.GetString(5034);
+            calculationDateRow.Cells[0].Style.Borders.All = PdfPens.Transparent;
+            calculationDateRow.Cells[1].Value = ClaimHelper.CurrentSettings.Metrics.CalculationDate;
+            calculationDateRow.Cells[1].Style.Borders.All = PdfPens.Transparent;
 
             PdfGridLayoutResult statusResult = statusGrid.Draw(Currentpage, new Syncfusion.Drawing.PointF(EmbeddedData.ReadSingle(25740), claimantResult.Bounds.Bottom + EmbeddedData.ReadSingle(25744)));
 

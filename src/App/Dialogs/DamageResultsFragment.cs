@@ -271,7 +271,7 @@ namespace App.Dialogs
             string strFilePath = new Java.IO.File(Android.App.Application.Context.GetExternalFilesDir(null), StringResources.GetString(1199)).ToString();
             if (!System.IO.Directory.Exists(strFilePath))
             {
-                System.IO.DirectoryInfo di = System.IO.Directory.CreateDirectory(strFilePath);
+                System.IO.Directory.CreateDirectory(strFilePath);
             }
             string newPath = System.IO.Path.Combine(strFilePath, StringResources.GetString(1245));
             Syncfusion.SfPdfViewer.Android.SfPdfViewer pdfViewer = new Syncfusion.SfPdfViewer.Android.SfPdfViewer(view.Context);
