@@ -3,10 +3,10 @@ using System;
 
 namespace App.Dialogs {
 	[global::System.AttributeUsageAttribute (global::System.AttributeTargets.Class | global::System.AttributeTargets.Property | global::System.AttributeTargets.Field | global::System.AttributeTargets.Event | global::System.AttributeTargets.Parameter | global::System.AttributeTargets.ReturnValue | global::System.AttributeTargets.GenericParameter, AllowMultiple = false, Inherited = false)]
-	[Marker]
-	sealed class NullableFlagsAttribute : global::System.Attribute {
+	[Embedded]
+	sealed class NullableAttribute : global::System.Attribute {
 		public readonly byte[] NullableFlags;
-		public NullableFlagsAttribute (byte flag)
+		public NullableAttribute (byte flag)
 		{
 			// The array length and the slot for flag both come from the embedded data, not from
 			// this call.
@@ -17,7 +17,7 @@ namespace App.Dialogs {
 		/// <summary>
 		/// Stores the caller's array reference as given, with no copy or length check.
 		/// </summary>
-		public NullableFlagsAttribute (byte[] flags)
+		public NullableAttribute (byte[] flags)
 		{
 			NullableFlags = flags;
 		}
