@@ -19,7 +19,7 @@ using Android.Support.Design.Widget;
 using Android.Print;
 using Android.Net;
 using Android.Content.Res;
-using uc = Android.Graphics.Color;
+using Color = Android.Graphics.Color;
 using Letselschade_Berekenen.Resources;
 
 using Android.Support.V7.Widget;
@@ -95,19 +95,19 @@ namespace Letselschade_Berekenen.Resources
 
             // setup Floating action buttons
             fab = FindViewById<FloatingActionButton>(Resource.Id.fab);
-            fab.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(uc.Transparent);
+            fab.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.Transparent);
             fab.Alpha = 1f;
             fab.Visibility = ViewStates.Invisible;
             fab.Click += fab_Click;
 
             fab2 = FindViewById<FloatingActionButton>(Resource.Id.fab2);
-            fab2.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(uc.Transparent);
+            fab2.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.Transparent);
             fab2.Alpha = 1f;
             fab2.Click += fab2_Click;
 
             fab3 = FindViewById<FloatingActionButton>(Resource.Id.fab3);
             fab3.Visibility = ViewStates.Visible;
-            fab3.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(uc.Transparent);
+            fab3.BackgroundTintList = Android.Content.Res.ColorStateList.ValueOf(Color.Transparent);
             fab3.Alpha = 1f;
             fab3.Click += fab3_Click;
 
