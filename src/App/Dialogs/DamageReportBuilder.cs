@@ -668,8 +668,8 @@ namespace App.Dialogs
 
             PdfGridRow yearRow = yearGrid.Rows.Add();
 
-            // ParseDate must be able to read CalculationDate as entered; the year picks which note is
-            // printed under the table.
+            // ParseDate must be able to read CalculationDate as entered; the year picks which note
+            // is printed under the table.
             int year = ClaimHelper.ParseDate(ClaimHelper.CurrentSettings.Metrics.CalculationDate).Year;
             // The case number comes from that year minus one stored value, while the
             // cut-off test uses another. Cases 0 to 3 each get their own text and later years
